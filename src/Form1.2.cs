@@ -1,0 +1,1001 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+namespace PerfectWorldDF
+{
+    public partial class Form1 : System.Windows.Forms.Form
+    {
+        #region Global Functions
+        #region DrawingFuncitons
+        #endregion OrganizationalFunctions
+
+        #region Final Elevation Map
+        private void picBoxFinalElev_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (!finalElevationMap.IsInitialized)
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                picBoxFinalElev.Capture = false;
+                // EndEdit closes the current stroke. Undo then becomes available, and redo is
+                // switched off after a new stroke.
+                finalElevationMap.EditManager.EndEdit();
+                undoToolStripMenuItem.Enabled = true;
+                redoToolStripMenuItem.Enabled = false;
+                // Percents are recomputed from the edited elevation and pushed to the trackbars
+                // before CombineMaps runs.
+                finalElevationMap.ResetPercents();
+                ResetTrackBars();
+                finalElevationMap.CombineMaps();
+                this.DocumentDirty = true;
+                finalElevationMap.DrawFinalElevationMap(picBoxFinalElev);
+            }
+        }
+
+        private void tabElev_Enter(object sender, EventArgs e)
+        {
+            // Same menu sync as the other tabs, but this one does not recombine on entry.
+            if (!finalElevationMap.IsInitialized)
+            {
+                this.undoToolStripMenuItem.Enabled = false;
+                this.redoToolStripMenuItem.Enabled = false;
+                return;
+            }
+            if (finalElevationMap.EditManager.HasUndoItems)
+            {
+                this.undoToolStripMenuItem.Enabled = true;
+            }
+            else
+            {
+                this.undoToolStripMenuItem.Enabled = false;
+            }
+
+            if (finalElevationMap.EditManager.HasRedoItems)
+            {
+                this.redoToolStripMenuItem.Enabled = true;
+            }
+            else
+            {
+                this.redoToolStripMenuItem.Enabled = false;
+            }
+            // Each tab keeps its own zoom, so the brush is resized to this one.
+            this.brushSettings.SetBrushSize(finalElevationMap.ZoomFactor);
+        }
+
+        #endregion Final Elevation
+
+        #region Rainfall Map
+        private void picBoxRainNoise_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (!rainfallMap.NoiseMap.IsInitialized)
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                oldMouseLoc = new Point(e.X, e.Y);
+            }
+        }
+
+        private void picBoxRainNoise_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (!rainfallMap.NoiseMap.IsInitialized)
+            {
+                return;
+            }
+            // The drag runs only while this box holds mouse capture, which Windows Forms takes on
+            // the button press. It starts from the oldMouseLoc set in MouseDown, a single field
+            // shared by the rain, drainage and volcanism noise boxes.
+            if (picBoxRainNoise.Capture)
+            {
+                if (e.Button == MouseButtons.Left)
+                {
+                    OffsetNoiseMapByMouse(e, rainfallMap.NoiseMap);
+                    rainfallMap.NoiseMap.DrawNoiseMap(rainfallMap.ZoomFactor, picBoxRainNoise);
+                    rainfallMap.CombineMaps();
+                    rainfallMap.DrawRainfallMap(picBoxRainMap);
+                    picBoxRainNoise.Invalidate();
+                    picBoxRainMap.Invalidate();
+                    // Update repaints at once instead of waiting for the message queue to go idle,
+                    // so the drag is shown live.
+                    picBoxRainNoise.Update();
+                    picBoxRainMap.Update();
+                }
+            }
+            
+        }
+
+        private void angleBox1_AngleChanged(object sender, EventArgs e)
+        {
+            rainfallMap.WindDirectionAngle = angleBox1.Angle;
+            // This assignment raises upDownWindAngle_ValueChanged. That handler returns early
+            // because the two values already match.
+            this.upDownWindAngle.Value = (decimal)angleBox1.AngleInDegrees;
+            // OrangeRed marks the rain shadow as out of date with the new wind angle.
+            // buttonGenerateRain_Click sets the colour back.
+            this.buttonGenerateRain.BackColor = Color.OrangeRed;
+        }
+
+        private void upDownWindAngle_ValueChanged(object sender, EventArgs e)
+        {
+            // Wraps the spin box value: a value below zero gets 360 added, so -5 becomes 355, and
+            // exactly 360 becomes 0. Each assignment here raises ValueChanged again, so the later
+            // pass sees the wrapped value.
+            if (upDownWindAngle.Value < (decimal).0)
+            {
+                upDownWindAngle.Value += (decimal)360.0;
+            }
+            if (upDownWindAngle.Value == (decimal)360.0)
+            {
+                upDownWindAngle.Value = (decimal).0;
+            }
+            // Both controls update each other. Assigning upDownWindAngle.Value in
+            // angleBox1_AngleChanged raises this handler again. This equality check ends that
+            // round trip before angleBox1 is set back, which would raise AngleChanged once more.
+            if (this.upDownWindAngle.Value == (decimal)angleBox1.AngleInDegrees)
+            {
+                return;
+            }
+            angleBox1.AngleInDegrees = (double)(decimal)upDownWindAngle.Value;
+            this.buttonGenerateRain.BackColor = Color.OrangeRed;
+        }
+
+        private void buttonGenerateRain_Click(object sender, EventArgs e)
+        {
+            // Generation runs on the UI thread, so the wait cursor shows until it returns.
+            Cursor = Cursors.WaitCursor;
+            rainfallMap.GenerateRainShadow();
+            rainfallMap.CombineMaps();
+            this.DocumentDirty = true;
+            rainfallMap.DrawRainfallMap(picBoxRainMap);
+            rainfallMap.DrawRainShadowMap(picBoxRainShadow);
+            //reset the button background color
+            buttonGenerateRain.BackColor = System.Drawing.SystemColors.Control;
+            Cursor = Cursors.Arrow;
+        }
+
+        private void groupBoxRainMap_SizeChanged(object sender, EventArgs e)
+        {
+            // Group boxes are stacked with a 1-pixel gap. Moving the shadow box does not change
+            // its size, so its SizeChanged is not raised; the noise box has to be moved here as
+            // well.
+            groupBoxRainShadow.Top = groupBoxRainMap.Bottom + 1;
+            groupBoxRainNoise.Top = groupBoxRainShadow.Bottom + 1;
+        }
+
+        private void groupBoxRainShadow_SizeChanged(object sender, EventArgs e)
+        {
+            groupBoxRainNoise.Top = groupBoxRainShadow.Bottom + 1;
+        }
+        #endregion Rainfall Map
+
+
+
+        #region Rain Noise Map
+        private void miniTrackbarRainNoiseWeight_ValueChanged(object sender, EventArgs e)
+        {
+            // Weight only affects combining, so the noise is not regenerated. The feature size and
+            // smoothness handlers below do regenerate it.
+            rainfallMap.NoiseWeight = (double)miniTrackbarRainNoiseWeight.Value;
+            labelRainNoiseWeight.Text = "Weight = " + miniTrackbarRainNoiseWeight.Value.ToString();
+            if (rainfallMap.NoiseMap.IsInitialized)
+            {
+                rainfallMap.CombineMaps();
+                this.DocumentDirty = true;
+                rainfallMap.DrawRainfallMap(picBoxRainMap);
+            }
+        }
+
+        private void miniTrackbarRainNoiseSize_ValueChanged(object sender, EventArgs e)
+        {
+            // The setting is stored even before the noise map exists, so the first generation uses
+            // it.
+            rainfallMap.NoiseMap.FeatureSize = (int)miniTrackbarRainNoiseSize.Value;
+            labelRainNoiseSize.Text = "Feature Size = " + miniTrackbarRainNoiseSize.Value.ToString();
+            if (rainfallMap.NoiseMap.IsInitialized)
+            {
+                rainfallMap.NoiseMap.GenerateNoiseMap();
+                rainfallMap.CombineMaps();
+                this.DocumentDirty = true;
+                rainfallMap.NoiseMap.DrawNoiseMap(rainfallMap.ZoomFactor, picBoxRainNoise);
+                rainfallMap.DrawRainfallMap(picBoxRainMap);
+            }
+        }
+
+        private void miniTrackbarRainNoiseSmoothness_ValueChanged(object sender, EventArgs e)
+        {
+            rainfallMap.NoiseMap.Smoothness = (double)miniTrackbarRainNoiseSmoothness.Value;
+            labelRainNoiseSmoothness.Text = "Smoothness = " + miniTrackbarRainNoiseSmoothness.Value.ToString();
+            if (rainfallMap.NoiseMap.IsInitialized)
+            {
+                rainfallMap.NoiseMap.GenerateNoiseMap();
+                rainfallMap.CombineMaps();
+                this.DocumentDirty = true;
+                rainfallMap.NoiseMap.DrawNoiseMap(rainfallMap.ZoomFactor, picBoxRainNoise);
+                rainfallMap.DrawRainfallMap(picBoxRainMap);
+            }
+        }
+
+        private void buttonGenerateRainNoise_Click(object sender, EventArgs e)
+        {
+            // Unlike the trackbar handlers, this scrambles the input fields before regenerating.
+            rainfallMap.NoiseMap.ScrambleInputFields();
+            rainfallMap.NoiseMap.GenerateNoiseMap();
+            rainfallMap.CombineMaps();
+            this.DocumentDirty = true;
+            rainfallMap.NoiseMap.DrawNoiseMap(rainfallMap.ZoomFactor, picBoxRainNoise);
+            rainfallMap.DrawRainfallMap(picBoxRainMap);
+        }
+        #endregion Rain Noise Map
+
+
+
+        #region Rain Shadow Map
+        private void comboBoxRainZoom_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The zoom factor is the list index plus one: index 0 draws at 1x, index 2 at 3x. Only
+            // layers that are already initialized are redrawn.
+            rainfallMap.ZoomFactor = comboBoxRainZoom.SelectedIndex + 1;
+            if (rainfallMap.NoiseMap.IsInitialized)
+            {
+                rainfallMap.NoiseMap.DrawNoiseMap(rainfallMap.ZoomFactor, picBoxRainNoise);
+            }
+            if (rainfallMap.IsInitialized)
+            {
+                rainfallMap.DrawRainfallMap(picBoxRainMap);
+            }
+            if (rainfallMap.IsShadowInitialized)
+            {
+                rainfallMap.DrawRainShadowMap(picBoxRainShadow);
+            }
+
+            // The brush size follows this tab's zoom factor.
+            this.brushSettings.SetBrushSize(rainfallMap.ZoomFactor);
+        }
+
+        private void miniTrackbarShadowWeight_ValueChanged(object sender, EventArgs e)
+        {
+            rainfallMap.ShadowWeight = (double)miniTrackbarShadowWeight.Value;
+            labelShadowWeight.Text = "" + miniTrackbarShadowWeight.Value.ToString();
+            // Shadow weight recombines only once a rain shadow exists.
+            if (rainfallMap.IsShadowInitialized)
+            {
+                rainfallMap.CombineMaps();
+                this.DocumentDirty = true;
+                rainfallMap.DrawRainfallMap(picBoxRainMap);
+            }
+        }
+        #endregion Rain Shadow Map
+
+
+
+        #region RainMap In use
+        private void ResetRainTrackbars()
+        {
+            double temp1;
+            int temp2;
+            string temp3;
+            //desert
+            temp1 = rainfallMap.DesertPercent;
+            // Fractions are shown as whole percents, truncated, so 0.456 gives 45. If the
+            // assignment raises ValueChanged, the handler above writes the truncated 0.45 back
+            // into rainfallMap.
+            temp2 = (int)(temp1 * 100);
+            miniTrackbarDesert.Value = temp2;
+            temp3 = "%" + temp2.ToString();
+            labelDesert.Text = temp3;
+            //grass
+            temp1 = rainfallMap.GrassPercent;
+            temp2 = (int)(temp1 * 100);
+            miniTrackbarGrass.Value = temp2;
+            temp3 = "%" + temp2.ToString();
+            labelGrass.Text = temp3;
+            //forest
+            temp1 = rainfallMap.ForestPercent;
+            temp2 = (int)(temp1 * 100);
+            miniTrackbarForest.Value = temp2;
+            temp3 = "%" + temp2.ToString();
+            labelForest.Text = temp3;
+        }
+
+        private void miniTrackbarDesert_ValueChanged(object sender, EventArgs e)
+        {
+            rainfallMap.DesertPercent = ((double)miniTrackbarDesert.Value) * .01;
+            labelDesert.Text = "%" + miniTrackbarDesert.Value.ToString();
+            // Keeps desert <= grass <= forest. The return skips the recombine here and leaves it
+            // to the grass handler reached through the assignment above, which may push forest up
+            // in turn. For example, with grass 50 and forest 55, dragging desert to 60 sets grass
+            // to 60, then forest to 60, and only the forest handler recombines and redraws.
+            if (rainfallMap.DesertPercent > rainfallMap.GrassPercent)
+            {
+                miniTrackbarGrass.Value = miniTrackbarDesert.Value;
+                return;
+            }
+            if (rainfallMap.IsInitialized)
+            {
+                rainfallMap.CombineMaps();
+                this.DocumentDirty = true;
+                rainfallMap.DrawRainfallMap(picBoxRainMap);
+            }
+        }
+
+        private void miniTrackbarGrass_ValueChanged(object sender, EventArgs e)
+        {
+            rainfallMap.GrassPercent = ((double)miniTrackbarGrass.Value) * .01;
+            labelGrass.Text = "%" + miniTrackbarGrass.Value.ToString();
+            // Grass is held between desert and forest. Whichever neighbour it crosses is moved to
+            // the same value, and that neighbour's handler does the recombine and redraw.
+            if (rainfallMap.GrassPercent < rainfallMap.DesertPercent)
+            {
+                miniTrackbarDesert.Value = miniTrackbarGrass.Value;
+                return;
+            }
+            if (rainfallMap.GrassPercent > rainfallMap.ForestPercent)
+            {
+                miniTrackbarForest.Value = miniTrackbarGrass.Value;
+                return;
+            }
+            if (rainfallMap.IsInitialized)
+            {
+                rainfallMap.CombineMaps();
+                this.DocumentDirty = true;
+                rainfallMap.DrawRainfallMap(picBoxRainMap);
+            }
+        }
+
+        private void miniTrackbarForest_ValueChanged(object sender, EventArgs e)
+        {
+            rainfallMap.ForestPercent = ((double)miniTrackbarForest.Value) * .01;
+            labelForest.Text = "%" + miniTrackbarForest.Value.ToString();
+            // Lowering forest below grass pulls grass down, which may pull desert down too. The
+            // recombine is left to the last handler in that chain.
+            if (rainfallMap.ForestPercent < rainfallMap.GrassPercent)
+            {
+                miniTrackbarGrass.Value = miniTrackbarForest.Value;
+                return;
+            }
+            if (rainfallMap.IsInitialized)
+            {
+                rainfallMap.CombineMaps();
+                this.DocumentDirty = true;
+                rainfallMap.DrawRainfallMap(picBoxRainMap);
+            }
+        }
+
+        private void tabRain_Enter(object sender, EventArgs e)
+        {
+            // The undo and redo items always follow the map of the visible tab. Each map has its
+            // own EditManager, so history is kept per layer. Entry also recombines, redraws and
+            // sizes the brush for this tab's zoom.
+            if (!rainfallMap.IsInitialized)
+            {
+                this.undoToolStripMenuItem.Enabled = false;
+                this.redoToolStripMenuItem.Enabled = false;
+                return;
+            }
+            if (rainfallMap.EditManager.HasUndoItems)
+            {
+                this.undoToolStripMenuItem.Enabled = true;
+            }
+            else
+            {
+                this.undoToolStripMenuItem.Enabled = false;
+            }
+
+            if (rainfallMap.EditManager.HasRedoItems)
+            {
+                this.redoToolStripMenuItem.Enabled = true;
+            }
+            else
+            {
+                this.redoToolStripMenuItem.Enabled = false;
+            }
+            rainfallMap.CombineMaps();
+            rainfallMap.DrawRainfallMap(picBoxRainMap);
+            this.brushSettings.SetBrushSize(rainfallMap.ZoomFactor);
+        }
+
+        private void tabRain_Leave(object sender, EventArgs e)
+        {
+            // Leaving the tab switches undo and redo off. The next tab's Enter handler turns them
+            // back on from its own EditManager.
+            this.undoToolStripMenuItem.Enabled = false;
+            this.redoToolStripMenuItem.Enabled = false;
+        }
+
+        private void picBoxRainMap_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (!rainfallMap.IsInitialized)
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                // Capture keeps MouseMove and MouseUp coming to this box while the pointer is
+                // dragged outside it, so the stroke still ends when the button is released.
+                picBoxRainMap.Capture = true;
+                EditManager editManager = rainfallMap.EditManager;
+                int x;
+                int y;
+                // Converts screen pixels to map cells. Integer division truncates, so at zoom 3
+                // pixels 6 to 8 all map to cell 2.
+                x = e.Location.X / rainfallMap.ZoomFactor;
+                y = e.Location.Y / rainfallMap.ZoomFactor;
+
+                // BeginEdit takes the form's current brush settings. The rectangle below and every
+                // MouseMove read the radius back from editManager.BrushSettings.
+                editManager.BeginEdit(this.brushSettings);
+                editManager.Edit(x, y, (Map)rainfallMap);
+                // The rectangle is the brush footprint centred on the cell: radius 2 gives origin
+                // (x-2, y-2) and a side of 5. Near the map edge it extends past the map and is
+                // passed to CombineEdit and DrawEdit as is.
+                Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
+                    (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
+                rainfallMap.CombineEdit(area);
+                rainfallMap.DrawEdit(area);
+                picBoxRainMap.Invalidate();
+            }
+        }
+
+        private void picBoxRainMap_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (!rainfallMap.IsInitialized)
+            {
+                return;
+            }
+            int x;
+            int y;
+            x = e.Location.X / rainfallMap.ZoomFactor;
+            y = e.Location.Y / rainfallMap.ZoomFactor;
+            // Positions off the map are ignored, both for painting and for the status bar readout,
+            // so GetMapData is only read for cells on the map.
+            if (!rainfallMap.isOnMap(x,y))
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                
+                    EditManager editManager = rainfallMap.EditManager;
+                    editManager.Edit(x, y, (Map)rainfallMap);
+                    Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
+                        (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
+                    rainfallMap.CombineEdit(area);
+                    rainfallMap.DrawEdit(area);
+                    picBoxRainMap.Invalidate();
+            }
+            double height = rainfallMap.GetMapData(x, y);
+            // The readout shows the cell coordinates and stored value whether or not a stroke is
+            // in progress.
+            toolStripStatusLabel1.Text = "(" + x.ToString() + "," + y.ToString() + ")     Value = " + height.ToString();
+        }
+
+        private void picBoxRainMap_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (!rainfallMap.IsInitialized)
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                picBoxRainMap.Capture = false;
+                // EndEdit closes the stroke opened in MouseDown. After a new stroke, undo becomes
+                // available and redo is switched off.
+                rainfallMap.EditManager.EndEdit();
+                undoToolStripMenuItem.Enabled = true;
+                redoToolStripMenuItem.Enabled = false;
+                // Percents are recomputed from the edited data and shown on the trackbars before
+                // CombineMaps. This way the combined map uses the thresholds the trackbars
+                // display.
+                rainfallMap.ResetPercents();
+                ResetRainTrackbars();
+                rainfallMap.CombineMaps();
+                this.DocumentDirty = true;
+                rainfallMap.DrawRainfallMap(picBoxRainMap);
+            }
+        }
+        #endregion RainMap In use
+        #endregion Rainfall Map
+
+        #region Drainage Map
+        private void picBoxDrainNoise_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (!drainageMap.NoiseMap.IsInitialized)
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                oldMouseLoc = new Point(e.X, e.Y);
+            }
+        }
+
+        private void picBoxDrainNoise_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (!drainageMap.NoiseMap.IsInitialized)
+            {
+                return;
+            }
+            if (picBoxDrainNoise.Capture)
+            {
+                if (e.Button == MouseButtons.Left)
+                {
+                    OffsetNoiseMapByMouse(e, drainageMap.NoiseMap);
+                    drainageMap.NoiseMap.DrawNoiseMap(drainageMap.ZoomFactor, picBoxDrainNoise);
+                    drainageMap.CombineMaps();
+                    drainageMap.DrawDrainageMap(picBoxDrainMap);
+                    picBoxDrainNoise.Invalidate();
+                    picBoxDrainMap.Invalidate();
+                    picBoxDrainNoise.Update();
+                    picBoxDrainMap.Update();
+                }
+            }
+
+        }
+
+        private void buttonGenerateDrain_Click(object sender, EventArgs e)
+        {
+            Cursor = Cursors.WaitCursor;
+            // Unlike the rain button, this colour is reset before generating rather than after.
+            buttonGenerateDrain.BackColor = System.Drawing.SystemColors.Control;
+            drainageMap.GenerateStdDevMap();
+            drainageMap.CombineMaps();
+            this.DocumentDirty = true;
+            drainageMap.DrawStdDevMap(picBoxStdDev);
+            drainageMap.DrawDrainageMap(picBoxDrainMap);
+            Cursor = Cursors.Arrow;
+        }
+
+        private void comboBoxDrainZoom_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            drainageMap.ZoomFactor = comboBoxDrainZoom.SelectedIndex + 1;
+            if (drainageMap.NoiseMap.IsInitialized)
+            {
+                drainageMap.NoiseMap.DrawNoiseMap(drainageMap.ZoomFactor, picBoxDrainNoise);
+            }
+            if (drainageMap.IsStdDevInitialized)
+            {
+                drainageMap.DrawStdDevMap(picBoxStdDev);
+            }
+            if (drainageMap.IsInitialized)
+            {
+                drainageMap.DrawDrainageMap(picBoxDrainMap);
+            }
+
+            this.brushSettings.SetBrushSize(drainageMap.ZoomFactor);
+        }
+
+        private void miniTrackbarDrainNoiseWeight_ValueChanged(object sender, EventArgs e)
+        {
+            drainageMap.NoiseWeight = (double)miniTrackbarDrainNoiseWeight.Value;
+            labelDrainNoiseWeight.Text = "Weight = " + miniTrackbarDrainNoiseWeight.Value.ToString();
+            if (drainageMap.NoiseMap.IsInitialized)
+            {
+                drainageMap.CombineMaps();
+                this.DocumentDirty = true;
+                drainageMap.DrawDrainageMap(picBoxDrainMap);
+            }
+        }
+
+        private void miniTrackbarDrainNoiseSize_ValueChanged(object sender, EventArgs e)
+        {
+            drainageMap.NoiseMap.FeatureSize = (int)miniTrackbarDrainNoiseSize.Value;
+            labelDrainNoiseSize.Text = "Feature Size = " + miniTrackbarDrainNoiseSize.Value.ToString();
+            if (drainageMap.NoiseMap.IsInitialized)
+            {
+                drainageMap.NoiseMap.GenerateNoiseMap();
+                drainageMap.CombineMaps();
+                this.DocumentDirty = true;
+                drainageMap.NoiseMap.DrawNoiseMap(drainageMap.ZoomFactor, picBoxDrainNoise);
+                drainageMap.DrawDrainageMap(picBoxDrainMap);
+            }
+        }
+
+        private void miniTrackbarDrainNoiseSmoothness_ValueChanged(object sender, EventArgs e)
+        {
+            drainageMap.NoiseMap.Smoothness = (double)miniTrackbarDrainNoiseSmoothness.Value;
+            labelDrainNoiseSmoothness.Text = "Smoothness = " + miniTrackbarDrainNoiseSmoothness.Value.ToString();
+            if (drainageMap.NoiseMap.IsInitialized)
+            {
+                drainageMap.NoiseMap.GenerateNoiseMap();
+                drainageMap.CombineMaps();
+                this.DocumentDirty = true;
+                drainageMap.NoiseMap.DrawNoiseMap(drainageMap.ZoomFactor, picBoxDrainNoise);
+                drainageMap.DrawDrainageMap(picBoxDrainMap);
+            }
+        }
+
+        private void buttonGenerateDrainNoise_Click(object sender, EventArgs e)
+        {
+            drainageMap.NoiseMap.ScrambleInputFields();
+            drainageMap.NoiseMap.GenerateNoiseMap();
+            drainageMap.CombineMaps();
+            this.DocumentDirty = true;
+            drainageMap.NoiseMap.DrawNoiseMap(drainageMap.ZoomFactor, picBoxDrainNoise);
+            drainageMap.DrawDrainageMap(picBoxDrainMap);
+        }
+
+        private void groupBoxDrainMap_SizeChanged(object sender, EventArgs e)
+        {
+            // Same stacking as the rain tab. Moving the std-dev box does not raise its
+            // SizeChanged, so the noise box is moved here too.
+            groupBoxStdDev.Top = groupBoxDrainMap.Bottom + 1;
+            groupBoxDrainNoise.Top = groupBoxStdDev.Bottom + 1;
+        }
+
+        private void groupBoxStdDev_SizeChanged(object sender, EventArgs e)
+        {
+            groupBoxDrainNoise.Top = groupBoxStdDev.Bottom + 1;
+        }
+        private void miniTrackbarDune_ValueChanged(object sender, EventArgs e)
+        {
+            drainageMap.DunePercent = ((double)miniTrackbarDune.Value) * .01;
+            labelDune.Text = "%" + miniTrackbarDune.Value.ToString();
+            // Keeps dune <= rock <= hills. Crossing rock moves the rocky trackbar, and its handler
+            // does the recombine and redraw.
+            if (drainageMap.DunePercent > drainageMap.RockPercent)
+            {
+                miniTrackbarRocky.Value = miniTrackbarDune.Value;
+                return;
+            }
+            if (drainageMap.IsInitialized)
+            {
+                drainageMap.CombineMaps();
+                this.DocumentDirty = true;
+                drainageMap.DrawDrainageMap(picBoxDrainMap);
+            }
+        }
+
+        private void miniTrackbarRocky_ValueChanged(object sender, EventArgs e)
+        {
+            drainageMap.RockPercent = ((double)miniTrackbarRocky.Value) * .01;
+            labelRocky.Text = "%" + miniTrackbarRocky.Value.ToString();
+            // Rock is held between dune and hills. Hills is checked first; the neighbour that is
+            // crossed is moved to the same value and its handler recombines.
+            if (drainageMap.RockPercent > drainageMap.HillsPercent)
+            {
+                miniTrackbarHills.Value = miniTrackbarRocky.Value;
+                return;
+            }
+            if (drainageMap.RockPercent < drainageMap.DunePercent)
+            {
+                miniTrackbarDune.Value = miniTrackbarRocky.Value;
+                return;
+            }
+            if (drainageMap.IsInitialized)
+            {
+                drainageMap.CombineMaps();
+                this.DocumentDirty = true;
+                drainageMap.DrawDrainageMap(picBoxDrainMap);
+            }
+        }
+
+        private void miniTrackbarHills_ValueChanged(object sender, EventArgs e)
+        {
+            drainageMap.HillsPercent = ((double)miniTrackbarHills.Value) * .01;
+            labelHills.Text = "%" + miniTrackbarHills.Value.ToString();
+            // Lowering hills below rock pulls rock down, which may pull dune down in turn.
+            if (drainageMap.HillsPercent < drainageMap.RockPercent)
+            {
+                miniTrackbarRocky.Value = miniTrackbarHills.Value;
+                return;
+            }
+            if (drainageMap.IsInitialized)
+            {
+                drainageMap.CombineMaps();
+                this.DocumentDirty = true;
+                drainageMap.DrawDrainageMap(picBoxDrainMap);
+            }
+        }
+
+        private void upDownDrainFilterSize_ValueChanged(object sender, EventArgs e)
+        {
+            int tempint = (int)upDownDrainFilterSize.Value;
+            // Filter size is kept odd. An even entry moves one more step in the direction of the
+            // change, compared against the previous FilterSize. From 5, entering 6 gives 7; from
+            // 7, entering 6 gives 5. The reassignment raises this handler again with the odd
+            // value, which is the pass that stores it.
+            if (tempint % 2 == 0) //make it odd
+            {
+                if (drainageMap.FilterSize > (int)upDownDrainFilterSize.Value)
+                {
+                    tempint -= 1;
+                }
+                else
+                {
+                    tempint += 1;
+                }
+                upDownDrainFilterSize.Value = tempint;
+                return;
+            }
+            drainageMap.FilterSize = (int)upDownDrainFilterSize.Value;
+            // The preview square is tempint pixels wide. Its Top moves up by half the size to keep
+            // it centred beside the spin box, so size 9 gives Top + 5 - 4.
+            panelDrainFilterSize.Top = upDownDrainFilterSize.Top + 5 - (tempint / 2);
+            panelDrainFilterSize.Size = new Size(tempint, tempint);
+            // Marks the std-dev map as out of date until buttonGenerateDrain is clicked, which
+            // restores the normal colour.
+            buttonGenerateDrain.BackColor = System.Drawing.Color.OrangeRed;
+        }
+        #endregion Drainage Map
+
+        #region Drainage Map In use
+        private void tabDrain_Enter(object sender, EventArgs e)
+        {
+            if (!drainageMap.IsInitialized)
+            {
+                this.undoToolStripMenuItem.Enabled = false;
+                this.redoToolStripMenuItem.Enabled = false;
+                return;
+            }
+            if (drainageMap.EditManager.HasUndoItems)
+            {
+                this.undoToolStripMenuItem.Enabled = true;
+            }
+            else
+            {
+                this.undoToolStripMenuItem.Enabled = false;
+            }
+
+            if (drainageMap.EditManager.HasRedoItems)
+            {
+                this.redoToolStripMenuItem.Enabled = true;
+            }
+            else
+            {
+                this.redoToolStripMenuItem.Enabled = false;
+            }
+            drainageMap.CombineMaps();
+            drainageMap.DrawDrainageMap(picBoxDrainMap);
+            this.brushSettings.SetBrushSize(drainageMap.ZoomFactor);
+        }
+
+        private void tabDrain_Leave(object sender, EventArgs e)
+        {
+            this.undoToolStripMenuItem.Enabled = false;
+            this.redoToolStripMenuItem.Enabled = false;
+        }
+        private void picBoxDrainMap_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (!drainageMap.IsInitialized)
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                picBoxDrainMap.Capture = true;
+                EditManager editManager = drainageMap.EditManager;
+                int x;
+                int y;
+                x = e.Location.X / drainageMap.ZoomFactor;
+                y = e.Location.Y / drainageMap.ZoomFactor;
+
+                editManager.BeginEdit(this.brushSettings);
+                editManager.Edit(x, y, (Map)drainageMap);
+                Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
+                    (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
+                drainageMap.CombineEdit(area);
+                drainageMap.DrawEdit(area);
+                picBoxDrainMap.Invalidate();
+            }
+        }
+
+        private void picBoxDrainMap_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (!drainageMap.IsInitialized)
+            {
+                return;
+            }
+            int x;
+            int y;
+            x = e.Location.X / drainageMap.ZoomFactor;
+            y = e.Location.Y / drainageMap.ZoomFactor;
+            if (!drainageMap.isOnMap(x, y))
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                EditManager editManager = drainageMap.EditManager;
+                editManager.Edit(x, y, (Map)drainageMap);
+                Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
+                    (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
+                drainageMap.CombineEdit(area);
+                drainageMap.DrawEdit(area);
+                picBoxDrainMap.Invalidate();
+            }
+            double height = drainageMap.GetMapData(x, y);
+            toolStripStatusLabel1.Text = "(" + x.ToString() + "," + y.ToString() + ")     Value = " + height.ToString();
+        }
+
+        private void picBoxDrainMap_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (!drainageMap.IsInitialized)
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                picBoxDrainMap.Capture = false;
+                drainageMap.EditManager.EndEdit();
+                undoToolStripMenuItem.Enabled = true;
+                redoToolStripMenuItem.Enabled = false;
+                drainageMap.ResetPercents();
+                ResetDrainTrackbars();
+                drainageMap.CombineMaps();
+                this.DocumentDirty = true;
+                drainageMap.DrawDrainageMap(picBoxDrainMap);
+            }
+        }
+
+        private void miniTrackbarStdDevWeight_ValueChanged(object sender, EventArgs e)
+        {
+            drainageMap.StdDevWeight = (double)miniTrackbarStdDevWeight.Value;
+            labelStdDevWeight.Text = "" + miniTrackbarStdDevWeight.Value.ToString();
+            // The std-dev weight recombines only once a std-dev map exists.
+            if (drainageMap.IsStdDevInitialized)
+            {
+                drainageMap.CombineMaps();
+                this.DocumentDirty = true;
+                drainageMap.DrawDrainageMap(picBoxDrainMap);
+            }
+        }
+
+        #region DranMap InUse
+        private void ResetDrainTrackbars()
+        {
+            double temp1;
+            int temp2;
+            string temp3;
+            //dune
+            temp1 = drainageMap.DunePercent;
+            // Same truncation as the rain trackbars: 0.456 shows as 45.
+            temp2 = (int)(temp1 * 100);
+            miniTrackbarDune.Value = temp2;
+            temp3 = "%" + temp2.ToString();
+            labelDune.Text = temp3;
+            //rocky
+            temp1 = drainageMap.RockPercent;
+            temp2 = (int)(temp1 * 100);
+            miniTrackbarRocky.Value = temp2;
+            temp3 = "%" + temp2.ToString();
+            labelRocky.Text = temp3;
+            //hills
+            temp1 = drainageMap.HillsPercent;
+            temp2 = (int)(temp1 * 100);
+            miniTrackbarHills.Value = temp2;
+            temp3 = "%" + temp2.ToString();
+            labelHills.Text = temp3;
+        }
+        #endregion DraingMap InUse
+        #endregion Drainage Map
+
+        #region Volcanism Map
+        private void picBoxVolcNoise_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (!volcanismMap.NoiseMap.IsInitialized)
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                oldMouseLoc = new Point(e.X, e.Y);
+            }
+        }
+
+        private void picBoxVolcNoise_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (!volcanismMap.NoiseMap.IsInitialized)
+            {
+                return;
+            }
+            if (picBoxVolcNoise.Capture)
+            {
+                if (e.Button == MouseButtons.Left)
+                {
+                    OffsetNoiseMapByMouse(e, volcanismMap.NoiseMap);
+                    volcanismMap.NoiseMap.DrawNoiseMap(volcanismMap.ZoomFactor, picBoxVolcNoise);
+                    volcanismMap.CombineMaps();
+                    volcanismMap.DrawVolcanismMap(picBoxVolcMap);
+                    picBoxVolcNoise.Invalidate();
+                    picBoxVolcMap.Invalidate();
+                    picBoxVolcNoise.Update();
+                    picBoxVolcMap.Update();
+                }
+            }
+
+        }
+
+
+
+        private void tabVolcanism_Enter(object sender, EventArgs e)
+        {
+            if (!volcanismMap.IsInitialized)
+            {
+                this.undoToolStripMenuItem.Enabled = false;
+                this.redoToolStripMenuItem.Enabled = false;
+                return;
+            }
+            if (volcanismMap.EditManager.HasUndoItems)
+            {
+                this.undoToolStripMenuItem.Enabled = true;
+            }
+            else
+            {
+                this.undoToolStripMenuItem.Enabled = false;
+            }
+
+            if (volcanismMap.EditManager.HasRedoItems)
+            {
+                this.redoToolStripMenuItem.Enabled = true;
+            }
+            else
+            {
+                this.redoToolStripMenuItem.Enabled = false;
+            }
+            volcanismMap.CombineMaps();
+            volcanismMap.DrawVolcanismMap(picBoxVolcMap);
+            this.brushSettings.SetBrushSize(volcanismMap.ZoomFactor);
+        }
+
+        private void tabVolcanism_Leave(object sender, EventArgs e)
+        {
+            this.undoToolStripMenuItem.Enabled = false;
+            this.redoToolStripMenuItem.Enabled = false;
+        }
+
+
+
+        private void groupBoxVolcMap_SizeChanged(object sender, EventArgs e)
+        {
+            // Same stacking as the rain tab. The noise box is moved here because moving the cusp
+            // box does not raise its SizeChanged.
+            groupBoxVolcCusp.Top = groupBoxVolcMap.Bottom + 1;
+            groupBoxVolcNoise.Top = groupBoxVolcCusp.Bottom + 1;
+        }
+
+        private void groupBoxVolcCusp_SizeChanged(object sender, EventArgs e)
+        {
+            groupBoxVolcNoise.Top = groupBoxVolcCusp.Bottom + 1;
+        }
+        private void comboBoxVolcZoom_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            volcanismMap.ZoomFactor = comboBoxVolcZoom.SelectedIndex + 1;
+            if (volcanismMap.NoiseMap.IsInitialized)
+            {
+                volcanismMap.NoiseMap.DrawNoiseMap(volcanismMap.ZoomFactor, picBoxVolcNoise);
+            }
+            if (volcanismMap.IsCuspInitialized)
+            {
+                volcanismMap.DrawCuspMap(picBoxVolcCusp);
+            }
+            if (volcanismMap.IsInitialized)
+            {
+                volcanismMap.DrawVolcanismMap(picBoxVolcMap);
+            }
+
+            this.brushSettings.SetBrushSize(volcanismMap.ZoomFactor);
+        }
+        private void miniTrackbarVolcZero_ValueChanged(object sender, EventArgs e)
+        {
+            volcanismMap.VolcZeroPercent = ((double)miniTrackbarVolcZero.Value) * .01;
+            labelVolcZero.Text = "%" + miniTrackbarVolcZero.Value.ToString();
+            // Keeps VolcZeroPercent <= IgneousPercent by moving the igneous trackbar, whose
+            // handler is left to recombine.
+            if (volcanismMap.VolcZeroPercent > volcanismMap.IgneousPercent)
+            {
+                miniTrackbarVolcIg.Value = miniTrackbarVolcZero.Value;
+                return;
+            }
+            if (volcanismMap.IsInitialized)
+            {
+                volcanismMap.CombineMaps();
+                this.DocumentDirty = true;
+                volcanismMap.DrawVolcanismMap(picBoxVolcMap);
+            }
+        }
+        #endregion Volcanism Map
+    }
+}
