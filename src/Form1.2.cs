@@ -206,7 +206,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarRainNoiseSmoothness_ValueChanged(object sender, EventArgs e)
         {
-            rainfallMap.NoiseMap.Smoothness = (double)miniTrackbarRainNoiseSmoothness.Value;
+            rainfallMap.NoiseMap.Smoothness = (int)miniTrackbarRainNoiseSmoothness.Value;
             labelRainNoiseSmoothness.Text = "Smoothness = " + miniTrackbarRainNoiseSmoothness.Value.ToString();
             if (rainfallMap.NoiseMap.IsInitialized)
             {
@@ -595,7 +595,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarDrainNoiseSmoothness_ValueChanged(object sender, EventArgs e)
         {
-            drainageMap.NoiseMap.Smoothness = (double)miniTrackbarDrainNoiseSmoothness.Value;
+            drainageMap.NoiseMap.Smoothness = (int)miniTrackbarDrainNoiseSmoothness.Value;
             labelDrainNoiseSmoothness.Text = "Smoothness = " + miniTrackbarDrainNoiseSmoothness.Value.ToString();
             if (drainageMap.NoiseMap.IsInitialized)
             {

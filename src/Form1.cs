@@ -581,6 +581,60 @@ namespace PerfectWorldDF
         DrainageMap drainageMap;
         VolcanismMap volcanismMap;
         SavageryMap savageryMap;
+        FinalElevationMap finalElevationMap;
+        BrushSettings brushSettings;
+        ToolTip toolTip;
+
+        // Where the last drag on a noise picture box was, in screen pixels.
+        Point oldMouseLoc;
+
+        // Set by every change to the painted maps, cleared when the map set is saved.
+        bool DocumentDirty;
+
+        public Form1()
+        {
+            InitializeComponent();
+            components = new Container();
+            toolTip = new ToolTip(components);
+
+            width = 257;
+            height = 257;
+            worldGenFileManager = new WorldGenFileManager();
+            worldGenFileManager.CreateTagControls(tabParamsGeneral, tabParamsMapGen, tabParamsReject, toolTip);
+            CreateMaps();
+            brushSettings = new BrushSettings();
+
+            // Each zoom handler reads brushSettings, so it must exist before these are set.
+            comboBoxElevZoom.SelectedIndex = 0;
+            comboBoxRainZoom.SelectedIndex = 0;
+            comboBoxDrainZoom.SelectedIndex = 0;
+            comboBoxVolcZoom.SelectedIndex = 0;
+            comboBoxSavZoom.SelectedIndex = 0;
+            comboBoxBiomeZoom.SelectedIndex = 0;
+            comboBoxSavGradType.SelectedIndex = 0;
+            comboBoxBrushWidth.SelectedIndex = (int)BrushSettings.BrushWidth.Small;
+
+            foreach (ParamSet ps in worldGenFileManager.ParamSets)
+            {
+                comboBoxParamSetName.Items.Add(ps.Title);
+            }
+            comboBoxParamSetName.SelectedIndex = 0;
+            SyncParameterSetToUI();
+            ColorizeControls();
+            DocumentDirty = false;
+        }
+
+        /// <summary>
+        /// Makes new, empty maps at the program's map size, all reading the one elevation map.
+        /// </summary>
+        void CreateMaps()
+        {
+            finalElevationMap = new FinalElevationMap(width, height);
+            rainfallMap = new RainfallMap(width, height, finalElevationMap);
+            drainageMap = new DrainageMap(width, height, finalElevationMap);
+            volcanismMap = new VolcanismMap(width, height, finalElevationMap);
+            savageryMap = new SavageryMap(width, height, finalElevationMap);
+        }
 
 
 
