@@ -95,6 +95,14 @@ namespace PerfectWorldDF
             get { return savagePercent; }
             set { savagePercent = value; }
         }
+        public double BenignThreshold
+        {
+            get { return benignThreshold; }
+        }
+        public double SavageThreshold
+        {
+            get { return savageThreshold; }
+        }
 
         /// <summary>
         /// Converts a slider-style integer into a weight, so 50 becomes 0.5. This property is

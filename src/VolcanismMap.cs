@@ -118,6 +118,21 @@ namespace PerfectWorldDF
             set { volcanoPercent = value; }
         }
 
+        public double VolcZeroThreshold
+        {
+            get { return volcZeroThreshold; }
+        }
+
+        public double IgneousThreshold
+        {
+            get { return igneousThreshold; }
+        }
+
+        public double VolcanoThreshold
+        {
+            get { return volcanoThreshold; }
+        }
+
         /// <summary>
         /// Slider value times 0.01, so 50 gives a weight of 0.5.
         /// </summary>
