@@ -568,6 +568,139 @@ namespace PerfectWorldDF
         {
          }
 
+        // The world_gen file last imported or exported, where Export writes; null until then.
+        string worldGenFileName;
+
+        private void openToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.Filter = "world_gen files (*.txt)|*.txt|All files (*.*)|*.*";
+            if (ofd.ShowDialog() == DialogResult.OK)
+            {
+                ImportWorldGenFile(ofd.FileName);
+            }
+        }
+
+        /// <summary>
+        /// Reads the file's param sets, enables the param set controls, lists the sets and shows the
+        /// first.
+        /// </summary>
+        void ImportWorldGenFile(string fileName)
+        {
+            worldGenFileManager.ReadFile(fileName);
+            worldGenFileName = fileName;
+            tabControl2.Enabled = true;
+            comboBoxParamSetName.Enabled = true;
+            buttonDeleteParamSet.Enabled = true;
+
+            comboBoxParamSetName.Items.Clear();
+            foreach (ParamSet ps in worldGenFileManager.ParamSets)
+            {
+                comboBoxParamSetName.Items.Add(ps.Title);
+            }
+            // Selecting raises SelectedIndexChanged, which colorizes and syncs the UI.
+            comboBoxParamSetName.SelectedIndex = 0;
+        }
+
+        private void saveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (worldGenFileName == null)
+            {
+                saveAsToolStripMenuItem_Click(sender, e);
+                return;
+            }
+            ExportWorldGenFile(worldGenFileName);
+        }
+
+        private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog sfd = new SaveFileDialog();
+            sfd.Filter = "world_gen files (*.txt)|*.txt|All files (*.*)|*.*";
+            sfd.FileName = "world_gen.txt";
+            if (sfd.ShowDialog() == DialogResult.OK)
+            {
+                ExportWorldGenFile(sfd.FileName);
+            }
+        }
+
+        void ExportWorldGenFile(string fileName)
+        {
+            worldGenFileManager.WriteFile(fileName);
+            worldGenFileName = fileName;
+        }
+
+        /// <summary>
+        /// The game's sizes and the program's map sizes are both 2^n+1, so taking one off each side
+        /// gives exact ratios: 257x129 and 129x65 both give 2.
+        /// </summary>
+        double GetMapAspectRatio(int x, int y)
+        {
+            return (double)(x - 1) / (y - 1);
+        }
+
+        void ExportElevationMap()
+        {
+            worldGenFileManager.CurrentParamSet.elevationMap = ExportMap(finalElevationMap.CopyWithSmallOceansFilled(),
+                new double[] { 0, finalElevationMap.SeaLevelThreshold, finalElevationMap.TreeLineThreshold, 1 },
+                new double[] { 0, 100, 300, 400 });
+        }
+
+        void ExportRainfallMap()
+        {
+            worldGenFileManager.CurrentParamSet.rainfallMap = ExportMap(rainfallMap,
+                new double[] { 0, rainfallMap.DesertThreshold, rainfallMap.GrassThreshold, rainfallMap.ForestThreshold, 1 },
+                new double[] { 0, 10, 20, 66, 100 });
+        }
+
+        void ExportDrainageMap()
+        {
+            worldGenFileManager.CurrentParamSet.drainageMap = ExportMap(drainageMap,
+                new double[] { 0, drainageMap.DuneThreshold, drainageMap.RockThreshold, drainageMap.HillsThreshold, 1 },
+                new double[] { 0, 33, 50, 66, 100 });
+        }
+
+        void ExportVolcanismMap()
+        {
+            // Below the zero threshold is all 0 and from the volcano threshold up all 100.
+            worldGenFileManager.CurrentParamSet.volcanismMap = ExportMap(volcanismMap,
+                new double[] { 0, volcanismMap.VolcZeroThreshold, volcanismMap.IgneousThreshold, volcanismMap.VolcanoThreshold, 1 },
+                new double[] { 0, 1, 67, 100, 100 });
+        }
+
+        void ExportSavageryMap()
+        {
+            worldGenFileManager.CurrentParamSet.savageryMap = ExportMap(savageryMap,
+                new double[] { 0, savageryMap.BenignThreshold, savageryMap.SavageThreshold, 1 },
+                new double[] { 0, 33, 66, 100 });
+        }
+
+        /// <summary>
+        /// Shrinks a program map (values 0..1) to the current set's size and turns each tile into a
+        /// whole game value: the tiles between two thresholds fill the game band between the
+        /// matching edges linearly, rounded down, so a tile stays in its band. A threshold past
+        /// either end (-0.01 or 1.01) leaves its outer band empty.
+        /// </summary>
+        Map ExportMap(Map map, double[] thresholds, double[] bandEdges)
+        {
+            Map small = Map.ShrinkMap(map, worldGenFileManager.CurrentParamSet.SizeX, worldGenFileManager.CurrentParamSet.SizeY);
+            for (int y = 0; y < small.Height; y++)
+            {
+                for (int x = 0; x < small.Width; x++)
+                {
+                    double value = small.GetMapData(x, y);
+                    int band = thresholds.Length - 2;
+                    while (band > 0 && value < thresholds[band])
+                    {
+                        band--;
+                    }
+                    double range = thresholds[band + 1] - thresholds[band];
+                    double fraction = range > 0 ? (value - thresholds[band]) / range : 0;
+                    small.SetMapData(x, y, Math.Floor(bandEdges[band] + fraction * (bandEdges[band + 1] - bandEdges[band])));
+                }
+            }
+            return small;
+        }
+
 
         /// <summary>
         /// Dimensions of the generated map, compared against the param set size for the
