@@ -64,6 +64,435 @@ namespace PerfectWorldDF
             this.brushSettings.SetBrushSize(finalElevationMap.ZoomFactor);
         }
 
+        private void tabElev_Leave(object sender, EventArgs e)
+        {
+            this.undoToolStripMenuItem.Enabled = false;
+            this.redoToolStripMenuItem.Enabled = false;
+        }
+
+        private void picBoxFinalElev_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (!finalElevationMap.IsInitialized)
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                picBoxFinalElev.Capture = true;
+                EditManager editManager = finalElevationMap.EditManager;
+                int x;
+                int y;
+                x = e.Location.X / finalElevationMap.ZoomFactor;
+                y = e.Location.Y / finalElevationMap.ZoomFactor;
+
+                editManager.BeginEdit(this.brushSettings);
+                editManager.Edit(x, y, (Map)finalElevationMap);
+                Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
+                    (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
+                finalElevationMap.CombineEdit(area);
+                finalElevationMap.DrawEdit(area);
+                picBoxFinalElev.Invalidate();
+            }
+        }
+
+        private void picBoxFinalElev_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (!finalElevationMap.IsInitialized)
+            {
+                return;
+            }
+            int x;
+            int y;
+            x = e.Location.X / finalElevationMap.ZoomFactor;
+            y = e.Location.Y / finalElevationMap.ZoomFactor;
+            if (!finalElevationMap.isOnMap(x, y))
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                EditManager editManager = finalElevationMap.EditManager;
+                editManager.Edit(x, y, (Map)finalElevationMap);
+                Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
+                    (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
+                finalElevationMap.CombineEdit(area);
+                finalElevationMap.DrawEdit(area);
+                picBoxFinalElev.Invalidate();
+            }
+            ShowMapValue(finalElevationMap, x, y);
+        }
+
+        // The turbulence and noise fields cannot be dragged like the other noise maps; a click or
+        // move shows the field's value under the pointer.
+        private void picBoxElevTurb_MouseDown(object sender, MouseEventArgs e)
+        {
+            picBoxElevTurb_MouseMove(sender, e);
+        }
+
+        private void picBoxElevTurb_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (finalElevationMap.NoiseMaps.IsTurbInitialized)
+            {
+                ShowMapValue(finalElevationMap.NoiseMaps.TurbulanceMap, e.X / finalElevationMap.ZoomFactor, e.Y / finalElevationMap.ZoomFactor);
+            }
+        }
+
+        private void picBoxElevNoise_MouseDown(object sender, MouseEventArgs e)
+        {
+            picBoxElevNoise_MouseMove(sender, e);
+        }
+
+        private void picBoxElevNoise_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (finalElevationMap.NoiseMaps.IsNoiseInitialized)
+            {
+                ShowMapValue(finalElevationMap.NoiseMaps.StandardNoiseMap, e.X / finalElevationMap.ZoomFactor, e.Y / finalElevationMap.ZoomFactor);
+            }
+        }
+
+        // Status-bar readout of a tile, as the map tabs show it.
+        private void ShowMapValue(Map map, int x, int y)
+        {
+            if (map.isOnMap(x, y))
+            {
+                toolStripStatusLabel1.Text = "(" + x.ToString() + "," + y.ToString() + ")     Value = " + map.GetMapData(x, y).ToString();
+            }
+        }
+
+        private void comboBoxElevZoom_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            finalElevationMap.ZoomFactor = comboBoxElevZoom.SelectedIndex + 1;
+            if (finalElevationMap.NoiseMaps.IsTurbInitialized)
+            {
+                finalElevationMap.NoiseMaps.DrawTurbulanceMap(finalElevationMap.ZoomFactor, picBoxElevTurb);
+            }
+            if (finalElevationMap.NoiseMaps.IsNoiseInitialized)
+            {
+                finalElevationMap.NoiseMaps.DrawNoiseMap(finalElevationMap.ZoomFactor, picBoxElevNoise);
+            }
+            if (finalElevationMap.IsInitialized)
+            {
+                finalElevationMap.DrawFinalElevationMap(picBoxFinalElev);
+            }
+
+            this.brushSettings.SetBrushSize(finalElevationMap.ZoomFactor);
+        }
+
+        private void groupBoxFinalElev_SizeChanged(object sender, EventArgs e)
+        {
+            // Same stacking as the rain tab: moving the turbulence box does not raise its
+            // SizeChanged, so the noise box is moved here too.
+            groupBoxElevTurbField.Top = groupBoxFinalElev.Bottom + 1;
+            groupBoxElevNoiseField.Top = groupBoxElevTurbField.Bottom + 1;
+        }
+
+        private void groupBoxElevTurbField_SizeChanged(object sender, EventArgs e)
+        {
+            groupBoxElevNoiseField.Top = groupBoxElevTurbField.Bottom + 1;
+        }
+
+        // Recombines and redraws the final map once it exists; the tab's settings end here.
+        void RecombineElevation()
+        {
+            if (finalElevationMap.IsInitialized)
+            {
+                finalElevationMap.CombineMaps();
+                this.DocumentDirty = true;
+                finalElevationMap.DrawFinalElevationMap(picBoxFinalElev);
+            }
+        }
+
+        // Regenerates the turbulence field from its input field and the settings, then
+        // recombines.
+        void RegenerateElevTurb()
+        {
+            finalElevationMap.NoiseMaps.GenerateTurbMap();
+            finalElevationMap.NoiseMaps.DrawTurbulanceMap(finalElevationMap.ZoomFactor, picBoxElevTurb);
+            finalElevationMap.CombineMaps();
+            this.DocumentDirty = true;
+            finalElevationMap.DrawFinalElevationMap(picBoxFinalElev);
+        }
+
+        void RegenerateElevNoise()
+        {
+            finalElevationMap.NoiseMaps.GenerateNoiseMap();
+            finalElevationMap.NoiseMaps.DrawNoiseMap(finalElevationMap.ZoomFactor, picBoxElevNoise);
+            finalElevationMap.CombineMaps();
+            this.DocumentDirty = true;
+            finalElevationMap.DrawFinalElevationMap(picBoxFinalElev);
+        }
+
+        private void buttonGenElevTurb_Click(object sender, EventArgs e)
+        {
+            Cursor = Cursors.WaitCursor;
+            // A new field replaces an imported greyscale elevation.
+            finalElevationMap.GreyscaleMap = null;
+            finalElevationMap.NoiseMaps.ScrambleTurbInputField();
+            RegenerateElevTurb();
+            Cursor = Cursors.Arrow;
+        }
+
+        private void buttonGenElevNoise_Click(object sender, EventArgs e)
+        {
+            Cursor = Cursors.WaitCursor;
+            finalElevationMap.GreyscaleMap = null;
+            finalElevationMap.NoiseMaps.ScrambleNoiseInputField();
+            RegenerateElevNoise();
+            Cursor = Cursors.Arrow;
+        }
+
+        private void miniTrackbarElevTurbSize_ValueChanged(object sender, EventArgs e)
+        {
+            finalElevationMap.NoiseMaps.TurbulanceFeatureSize = miniTrackbarElevTurbSize.Value;
+            labelElevTurbFeatureSize.Text = "Feature Size = " + miniTrackbarElevTurbSize.Value.ToString();
+            if (finalElevationMap.NoiseMaps.IsTurbInitialized)
+            {
+                RegenerateElevTurb();
+            }
+        }
+
+        private void miniTrackbarElevTurbSmoothness_ValueChanged(object sender, EventArgs e)
+        {
+            finalElevationMap.NoiseMaps.TurbSmoothness = miniTrackbarElevTurbSmoothness.Value;
+            labelElevTurbSmoothness.Text = "Smoothness = " + miniTrackbarElevTurbSmoothness.Value.ToString();
+            if (finalElevationMap.NoiseMaps.IsTurbInitialized)
+            {
+                RegenerateElevTurb();
+            }
+        }
+
+        private void miniTrackbarElevTurbWeight_ValueChanged(object sender, EventArgs e)
+        {
+            finalElevationMap.TurbWeight = miniTrackbarElevTurbWeight.Value;
+            labelElevTurbWeight.Text = "Weight = " + miniTrackbarElevTurbWeight.Value.ToString();
+            RecombineElevation();
+        }
+
+        private void miniTrackbarElevNoiseSize_ValueChanged(object sender, EventArgs e)
+        {
+            finalElevationMap.NoiseMaps.NoiseFeatureSize = miniTrackbarElevNoiseSize.Value;
+            labelElevNoiseFeatureSize.Text = "Feature Size = " + miniTrackbarElevNoiseSize.Value.ToString();
+            if (finalElevationMap.NoiseMaps.IsNoiseInitialized)
+            {
+                RegenerateElevNoise();
+            }
+        }
+
+        private void miniTrackbarElevNoiseSmoothness_ValueChanged(object sender, EventArgs e)
+        {
+            finalElevationMap.NoiseMaps.NoiseSmoothness = miniTrackbarElevNoiseSmoothness.Value;
+            labelElevNoiseSmoothness.Text = "Smoothness = " + miniTrackbarElevNoiseSmoothness.Value.ToString();
+            if (finalElevationMap.NoiseMaps.IsNoiseInitialized)
+            {
+                RegenerateElevNoise();
+            }
+        }
+
+        private void miniTrackbarElevNoiseWeight_ValueChanged(object sender, EventArgs e)
+        {
+            finalElevationMap.NoiseWeight = miniTrackbarElevNoiseWeight.Value;
+            labelElevNoiseWeight.Text = "Weight = " + miniTrackbarElevNoiseWeight.Value.ToString();
+            RecombineElevation();
+        }
+
+        private void checkBoxUseTurbForNoise_CheckedChanged(object sender, EventArgs e)
+        {
+            finalElevationMap.NoiseMaps.UseTurbulanceForNoise = checkBoxUseTurbForNoise.Checked;
+            if (finalElevationMap.NoiseMaps.IsNoiseInitialized)
+            {
+                RegenerateElevNoise();
+            }
+        }
+
+        private void buttonNCoast_Click(object sender, EventArgs e)
+        {
+            finalElevationMap.NorthCoast = !finalElevationMap.NorthCoast;
+            ResetCoastButtons();
+            RecombineElevation();
+        }
+
+        private void buttonSCoast_Click(object sender, EventArgs e)
+        {
+            finalElevationMap.SouthCoast = !finalElevationMap.SouthCoast;
+            ResetCoastButtons();
+            RecombineElevation();
+        }
+
+        private void buttonECoast_Click(object sender, EventArgs e)
+        {
+            finalElevationMap.EastCoast = !finalElevationMap.EastCoast;
+            ResetCoastButtons();
+            RecombineElevation();
+        }
+
+        private void buttonWCoast_Click(object sender, EventArgs e)
+        {
+            finalElevationMap.WestCoast = !finalElevationMap.WestCoast;
+            ResetCoastButtons();
+            RecombineElevation();
+        }
+
+        private void buttonCenterCoast_Click(object sender, EventArgs e)
+        {
+            finalElevationMap.InlandSea = !finalElevationMap.InlandSea;
+            ResetCoastButtons();
+            RecombineElevation();
+        }
+
+        // Colours each coast button from the map: DarkKhaki for land, SteelBlue for ocean. A
+        // corner is ocean when either of its edges is.
+        void ResetCoastButtons()
+        {
+            buttonNCoast.BackColor = finalElevationMap.NorthCoast ? Color.SteelBlue : Color.DarkKhaki;
+            buttonSCoast.BackColor = finalElevationMap.SouthCoast ? Color.SteelBlue : Color.DarkKhaki;
+            buttonECoast.BackColor = finalElevationMap.EastCoast ? Color.SteelBlue : Color.DarkKhaki;
+            buttonWCoast.BackColor = finalElevationMap.WestCoast ? Color.SteelBlue : Color.DarkKhaki;
+            buttonCenterCoast.BackColor = finalElevationMap.InlandSea ? Color.SteelBlue : Color.DarkKhaki;
+            buttonNECorner.BackColor = (finalElevationMap.NorthCoast || finalElevationMap.EastCoast) ? Color.SteelBlue : Color.DarkKhaki;
+            buttonNWCorner.BackColor = (finalElevationMap.NorthCoast || finalElevationMap.WestCoast) ? Color.SteelBlue : Color.DarkKhaki;
+            buttonSECorner.BackColor = (finalElevationMap.SouthCoast || finalElevationMap.EastCoast) ? Color.SteelBlue : Color.DarkKhaki;
+            buttonSWCorner.BackColor = (finalElevationMap.SouthCoast || finalElevationMap.WestCoast) ? Color.SteelBlue : Color.DarkKhaki;
+        }
+
+        private void miniTrackbarSeaLevel_ValueChanged(object sender, EventArgs e)
+        {
+            finalElevationMap.SeaLevelPercent = ((double)miniTrackbarSeaLevel.Value) * .01;
+            labelSeaLevel.Text = "%" + miniTrackbarSeaLevel.Value.ToString();
+            // Keeps sea level <= tree line; the tree line handler then recombines.
+            if (finalElevationMap.SeaLevelPercent > finalElevationMap.TreeLinePercent)
+            {
+                miniTrackbarTreeLine.Value = miniTrackbarSeaLevel.Value;
+                return;
+            }
+            RecombineElevation();
+        }
+
+        private void miniTrackbarTreeLine_ValueChanged(object sender, EventArgs e)
+        {
+            finalElevationMap.TreeLinePercent = ((double)miniTrackbarTreeLine.Value) * .01;
+            labelTreeLine.Text = "%" + miniTrackbarTreeLine.Value.ToString();
+            if (finalElevationMap.TreeLinePercent < finalElevationMap.SeaLevelPercent)
+            {
+                miniTrackbarSeaLevel.Value = miniTrackbarTreeLine.Value;
+                return;
+            }
+            RecombineElevation();
+        }
+
+        void ResetTrackBars()
+        {
+            // Same truncation as the rain trackbars: 0.456 shows as 45.
+            int temp = (int)(finalElevationMap.SeaLevelPercent * 100);
+            miniTrackbarSeaLevel.Value = temp;
+            labelSeaLevel.Text = "%" + temp.ToString();
+            temp = (int)(finalElevationMap.TreeLinePercent * 100);
+            miniTrackbarTreeLine.Value = temp;
+            labelTreeLine.Text = "%" + temp.ToString();
+        }
+
+        private void upDownLakeSize_ValueChanged(object sender, EventArgs e)
+        {
+            finalElevationMap.LakeSize = (int)upDownLakeSize.Value;
+            if (finalElevationMap.FillLakesOnPreview)
+            {
+                RecombineElevation();
+            }
+        }
+
+        private void checkBoxFillLakesOnPreview_CheckedChanged(object sender, EventArgs e)
+        {
+            finalElevationMap.FillLakesOnPreview = checkBoxFillLakesOnPreview.Checked;
+            RecombineElevation();
+        }
+
+        private void buttonImportGreyscale_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "Image Files|*.bmp;*.png;*.jpg;*.jpeg;*.gif;*.tif;*.tiff|All Files|*.*";
+            if (dialog.ShowDialog() == DialogResult.OK)
+            {
+                ImportGreyscaleFile(dialog.FileName);
+            }
+        }
+
+        // Reads the image file as the elevation and shows the new map.
+        void ImportGreyscaleFile(string fileName)
+        {
+            Cursor = Cursors.WaitCursor;
+            using (Bitmap bitmap = new Bitmap(fileName))
+            {
+                finalElevationMap.ImportGreyscale(bitmap);
+            }
+            finalElevationMap.CombineMaps();
+            this.DocumentDirty = true;
+            finalElevationMap.DrawFinalElevationMap(picBoxFinalElev);
+            Cursor = Cursors.Arrow;
+        }
+
+        private void upDownGreyscaleFilterSize_ValueChanged(object sender, EventArgs e)
+        {
+            int tempint = (int)upDownGreyscaleFilterSize.Value;
+            // Kept odd as the drainage filter size is: an even entry moves one more step in the
+            // direction of the change, and the reassignment stores the odd value.
+            if (tempint % 2 == 0)
+            {
+                if (finalElevationMap.FilterSize > tempint)
+                {
+                    tempint -= 1;
+                }
+                else
+                {
+                    tempint += 1;
+                }
+                upDownGreyscaleFilterSize.Value = tempint;
+                return;
+            }
+            finalElevationMap.FilterSize = tempint;
+            // The preview square stays centred on the Designer's 15-pixel square beside the label.
+            panelGreyscaleFilterSize.Top = labelGreyscaleFilterSize.Top + 7 - (tempint / 2);
+            panelGreyscaleFilterSize.Size = new Size(tempint, tempint);
+        }
+
+        private void buttonApplyGreyscaleFilter_Click(object sender, EventArgs e)
+        {
+            // Only an imported greyscale elevation is filtered.
+            if (finalElevationMap.GreyscaleMap == null)
+            {
+                return;
+            }
+            Cursor = Cursors.WaitCursor;
+            finalElevationMap.FilterGreyscale();
+            finalElevationMap.CombineMaps();
+            this.DocumentDirty = true;
+            finalElevationMap.DrawFinalElevationMap(picBoxFinalElev);
+            Cursor = Cursors.Arrow;
+        }
+
+        /// <summary>
+        /// Moves the noise map by the drag since oldMouseLoc, in whole tiles at the zoom of the tab
+        /// that owns it; a part tile is kept in oldMouseLoc for the next move.
+        /// </summary>
+        void OffsetNoiseMapByMouse(MouseEventArgs e, NoiseMap noiseMap)
+        {
+            int zoomFactor = 1;
+            if (noiseMap == rainfallMap.NoiseMap)
+                zoomFactor = rainfallMap.ZoomFactor;
+            else if (noiseMap == drainageMap.NoiseMap)
+                zoomFactor = drainageMap.ZoomFactor;
+            else if (noiseMap == volcanismMap.NoiseMap)
+                zoomFactor = volcanismMap.ZoomFactor;
+            else if (noiseMap == savageryMap.NoiseMap)
+                zoomFactor = savageryMap.ZoomFactor;
+
+            int dx = (e.X - oldMouseLoc.X) / zoomFactor;
+            int dy = (e.Y - oldMouseLoc.Y) / zoomFactor;
+            // The picture follows the pointer, so the sample point moves the other way.
+            noiseMap.XOffset -= dx;
+            noiseMap.YOffset -= dy;
+            noiseMap.GenerateNoiseMap();
+            oldMouseLoc = new Point(oldMouseLoc.X + (dx * zoomFactor), oldMouseLoc.Y + (dy * zoomFactor));
+        }
+
         #endregion Final Elevation
 
         #region Rainfall Map
