@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -12,6 +13,9 @@ namespace PerfectWorldDF
     class FinalElevationMap : Map
     {
         private const double ampScale = 0.01;
+
+        // how far inland, as a share of the map's size, an ocean edge lowers the elevation
+        private const double coastReach = 0.4;
 
         // editMan is the Edit Manager that will help us track our changes made by the brushes
         private EditManager editMan;
@@ -191,9 +195,9 @@ namespace PerfectWorldDF
         }
 
         /// <summary>
-        /// The tile before normalising. Each ocean edge scales it by the tile's distance from that
-        /// edge across the map, so the land falls to nothing at the edge; the inland sea scales it
-        /// by the distance from the centre, as a share of the distance to a corner.
+        /// The tile before normalising. Each ocean edge scales it down with the tile's nearness to
+        /// that edge, so the land falls to nothing at the edge; the inland sea does the same around
+        /// the centre.
         /// </summary>
         private double CombineTile(int x, int y)
         {
@@ -211,16 +215,22 @@ namespace PerfectWorldDF
             double across = (double)x / (width - 1);
             double down = (double)y / (height - 1);
             if (northCoast)
-                val *= down;
+                val *= CoastFalloff(down);
             if (southCoast)
-                val *= 1 - down;
+                val *= CoastFalloff(1 - down);
             if (westCoast)
-                val *= across;
+                val *= CoastFalloff(across);
             if (eastCoast)
-                val *= 1 - across;
+                val *= CoastFalloff(1 - across);
             if (inlandSea)
-                val *= CalculateDistance(0.5, 0.5, across, down) / CalculateDistance(0.5, 0.5, 0, 0);
+                val *= CoastFalloff(CalculateDistance(0.5, 0.5, across, down));
             return val;
+        }
+
+        // Rises from 0 at the coast to 1 at coastReach of the map's size away from it.
+        private static double CoastFalloff(double distance)
+        {
+            return Math.Min(1.0, distance / coastReach);
         }
 
         /// <summary>
