@@ -56,7 +56,6 @@ namespace PerfectWorldDF
         private int filterSize;
 
         // the minimum NormalizeMap took off, so CombineEdit can redo the normalisation
-        private double normalizationMin;
 
         public EditManager EditManager
         {
@@ -239,15 +238,11 @@ namespace PerfectWorldDF
         /// </summary>
         public void CombineMaps()
         {
-            // NormalizeMap starts its minimum at 1 as well, so this is the minimum it takes off.
-            normalizationMin = 1.0;
             for (int y = 0; y < height; y++)
             {
                 for (int x = 0; x < width; x++)
                 {
                     mapData[x, y] = CombineTile(x, y);
-                    if (mapData[x, y] < normalizationMin)
-                        normalizationMin = mapData[x, y];
                 }
             }
 

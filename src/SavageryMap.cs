@@ -217,9 +217,9 @@ namespace PerfectWorldDF
                         if (noiseMap.IsInitialized)
                             val += noiseMap.GetMapData(x, y) * noiseWeight;
 
-                        // The raw sum goes through GetNormalizationFactor and then the stored
-                        // edits, in that order, before the current edit is blended in.
-                        val *= GetNormalizationFactor(x, y);
+                        // The raw sum is rescaled as NormalizeMap did it and then goes through the
+                        // stored edits, in that order, before the current edit is blended in.
+                        val = (val - normalizationMin) * GetNormalizationFactor(x, y);
                         val = editMan.GetAllEditsForTile(x, y, val);
 
                         // Linear blend toward the edit's altitude. For example, weight 0.25, val

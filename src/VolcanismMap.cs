@@ -274,7 +274,7 @@ namespace PerfectWorldDF
                             }
 
                             // scale the values to get back into range
-                            val *= GetNormalizationFactor(x, y);
+                            val = (val - normalizationMin) * GetNormalizationFactor(x, y);
 
                             // finally adjust for our previous edits
                             val = editMan.GetAllEditsForTile(x, y, val);
