@@ -996,6 +996,582 @@ namespace PerfectWorldDF
                 volcanismMap.DrawVolcanismMap(picBoxVolcMap);
             }
         }
+
+        private void miniTrackbarVolcIg_ValueChanged(object sender, EventArgs e)
+        {
+            volcanismMap.IgneousPercent = ((double)miniTrackbarVolcIg.Value) * .01;
+            labelVolcIg.Text = "%" + miniTrackbarVolcIg.Value.ToString();
+            // Igneous is held between zero volcanism and volcano. The neighbour it crosses is
+            // moved to the same value, and that neighbour's handler recombines.
+            if (volcanismMap.IgneousPercent < volcanismMap.VolcZeroPercent)
+            {
+                miniTrackbarVolcZero.Value = miniTrackbarVolcIg.Value;
+                return;
+            }
+            if (volcanismMap.IgneousPercent > volcanismMap.VolcanoPercent)
+            {
+                miniTrackbarVolcanoThresh.Value = miniTrackbarVolcIg.Value;
+                return;
+            }
+            if (volcanismMap.IsInitialized)
+            {
+                volcanismMap.CombineMaps();
+                this.DocumentDirty = true;
+                volcanismMap.DrawVolcanismMap(picBoxVolcMap);
+            }
+        }
+
+        private void miniTrackbarVolcanoThresh_ValueChanged(object sender, EventArgs e)
+        {
+            volcanismMap.VolcanoPercent = ((double)miniTrackbarVolcanoThresh.Value) * .01;
+            labelVolcanoThresh.Text = "%" + miniTrackbarVolcanoThresh.Value.ToString();
+            // Lowering volcano below igneous pulls igneous down, which may pull zero down too.
+            if (volcanismMap.VolcanoPercent < volcanismMap.IgneousPercent)
+            {
+                miniTrackbarVolcIg.Value = miniTrackbarVolcanoThresh.Value;
+                return;
+            }
+            if (volcanismMap.IsInitialized)
+            {
+                volcanismMap.CombineMaps();
+                this.DocumentDirty = true;
+                volcanismMap.DrawVolcanismMap(picBoxVolcMap);
+            }
+        }
+
+        private void buttonGenVolcCuspMap_Click(object sender, EventArgs e)
+        {
+            Cursor = Cursors.WaitCursor;
+            volcanismMap.GenerateCuspMap();
+            volcanismMap.CombineMaps();
+            this.DocumentDirty = true;
+            volcanismMap.DrawCuspMap(picBoxVolcCusp);
+            volcanismMap.DrawVolcanismMap(picBoxVolcMap);
+            Cursor = Cursors.Arrow;
+        }
+
+        private void miniTrackbarVolcLowCusp_ValueChanged(object sender, EventArgs e)
+        {
+            // The cusp levels are elevations in hundredths, so 25 folds ground below 0.25. As with
+            // the noise settings, an existing cusp map is generated again with the new level.
+            volcanismMap.CuspLowLevel = ((double)miniTrackbarVolcLowCusp.Value) * .01;
+            labelVolcLowCusp.Text = miniTrackbarVolcLowCusp.Value.ToString();
+            if (volcanismMap.IsCuspInitialized)
+            {
+                volcanismMap.GenerateCuspMap();
+                volcanismMap.CombineMaps();
+                this.DocumentDirty = true;
+                volcanismMap.DrawCuspMap(picBoxVolcCusp);
+                volcanismMap.DrawVolcanismMap(picBoxVolcMap);
+            }
+        }
+
+        private void miniTrackbarVolcHighCusp_ValueChanged(object sender, EventArgs e)
+        {
+            volcanismMap.CuspHighLevel = ((double)miniTrackbarVolcHighCusp.Value) * .01;
+            labelVolcHighCusp.Text = miniTrackbarVolcHighCusp.Value.ToString();
+            if (volcanismMap.IsCuspInitialized)
+            {
+                volcanismMap.GenerateCuspMap();
+                volcanismMap.CombineMaps();
+                this.DocumentDirty = true;
+                volcanismMap.DrawCuspMap(picBoxVolcCusp);
+                volcanismMap.DrawVolcanismMap(picBoxVolcMap);
+            }
+        }
+
+        private void miniTrackbarVolcCuspWeight_ValueChanged(object sender, EventArgs e)
+        {
+            volcanismMap.CuspWeight = miniTrackbarVolcCuspWeight.Value;
+            labelVolcCuspWeight.Text = "" + miniTrackbarVolcCuspWeight.Value.ToString();
+            // The cusp weight recombines only once a cusp map exists.
+            if (volcanismMap.IsCuspInitialized)
+            {
+                volcanismMap.CombineMaps();
+                this.DocumentDirty = true;
+                volcanismMap.DrawVolcanismMap(picBoxVolcMap);
+            }
+        }
+
+        private void miniTrackbarVolcNoiseWeight_ValueChanged(object sender, EventArgs e)
+        {
+            volcanismMap.NoiseWeight = miniTrackbarVolcNoiseWeight.Value;
+            labelVolcNoiseWeight.Text = "Weight = " + miniTrackbarVolcNoiseWeight.Value.ToString();
+            if (volcanismMap.NoiseMap.IsInitialized)
+            {
+                volcanismMap.CombineMaps();
+                this.DocumentDirty = true;
+                volcanismMap.DrawVolcanismMap(picBoxVolcMap);
+            }
+        }
+
+        private void miniTrackbarVolcNoiseSize_ValueChanged(object sender, EventArgs e)
+        {
+            volcanismMap.NoiseMap.FeatureSize = (int)miniTrackbarVolcNoiseSize.Value;
+            labelVolcNoiseSize.Text = "Feature Size = " + miniTrackbarVolcNoiseSize.Value.ToString();
+            if (volcanismMap.NoiseMap.IsInitialized)
+            {
+                volcanismMap.NoiseMap.GenerateNoiseMap();
+                volcanismMap.CombineMaps();
+                this.DocumentDirty = true;
+                volcanismMap.NoiseMap.DrawNoiseMap(volcanismMap.ZoomFactor, picBoxVolcNoise);
+                volcanismMap.DrawVolcanismMap(picBoxVolcMap);
+            }
+        }
+
+        private void miniTrackbarVolcNoiseSmoothness_ValueChanged(object sender, EventArgs e)
+        {
+            volcanismMap.NoiseMap.Smoothness = (int)miniTrackbarVolcNoiseSmoothness.Value;
+            labelVolcNoiseSmoothness.Text = "Smoothness = " + miniTrackbarVolcNoiseSmoothness.Value.ToString();
+            if (volcanismMap.NoiseMap.IsInitialized)
+            {
+                volcanismMap.NoiseMap.GenerateNoiseMap();
+                volcanismMap.CombineMaps();
+                this.DocumentDirty = true;
+                volcanismMap.NoiseMap.DrawNoiseMap(volcanismMap.ZoomFactor, picBoxVolcNoise);
+                volcanismMap.DrawVolcanismMap(picBoxVolcMap);
+            }
+        }
+
+        private void buttonGenVolcNoise_Click(object sender, EventArgs e)
+        {
+            volcanismMap.NoiseMap.ScrambleInputFields();
+            volcanismMap.NoiseMap.GenerateNoiseMap();
+            volcanismMap.CombineMaps();
+            this.DocumentDirty = true;
+            volcanismMap.NoiseMap.DrawNoiseMap(volcanismMap.ZoomFactor, picBoxVolcNoise);
+            volcanismMap.DrawVolcanismMap(picBoxVolcMap);
+        }
+
+        private void picBoxVolcMap_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (!volcanismMap.IsInitialized)
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                picBoxVolcMap.Capture = true;
+                EditManager editManager = volcanismMap.EditManager;
+                int x;
+                int y;
+                x = e.Location.X / volcanismMap.ZoomFactor;
+                y = e.Location.Y / volcanismMap.ZoomFactor;
+
+                editManager.BeginEdit(this.brushSettings);
+                editManager.Edit(x, y, (Map)volcanismMap);
+                Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
+                    (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
+                volcanismMap.CombineEdit(area);
+                volcanismMap.DrawEdit(area);
+                picBoxVolcMap.Invalidate();
+            }
+        }
+
+        private void picBoxVolcMap_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (!volcanismMap.IsInitialized)
+            {
+                return;
+            }
+            int x;
+            int y;
+            x = e.Location.X / volcanismMap.ZoomFactor;
+            y = e.Location.Y / volcanismMap.ZoomFactor;
+            if (!volcanismMap.isOnMap(x, y))
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                EditManager editManager = volcanismMap.EditManager;
+                editManager.Edit(x, y, (Map)volcanismMap);
+                Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
+                    (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
+                volcanismMap.CombineEdit(area);
+                volcanismMap.DrawEdit(area);
+                picBoxVolcMap.Invalidate();
+            }
+            double height = volcanismMap.GetMapData(x, y);
+            toolStripStatusLabel1.Text = "(" + x.ToString() + "," + y.ToString() + ")     Value = " + height.ToString();
+        }
+
+        private void picBoxVolcMap_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (!volcanismMap.IsInitialized)
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                picBoxVolcMap.Capture = false;
+                volcanismMap.EditManager.EndEdit();
+                undoToolStripMenuItem.Enabled = true;
+                redoToolStripMenuItem.Enabled = false;
+                volcanismMap.ResetPercents();
+                ResetVolcTrackbars();
+                volcanismMap.CombineMaps();
+                this.DocumentDirty = true;
+                volcanismMap.DrawVolcanismMap(picBoxVolcMap);
+            }
+        }
+
+        private void ResetVolcTrackbars()
+        {
+            // Same truncation as the rain trackbars: 0.456 shows as 45. Each assignment that
+            // changes a value runs its handler, which keeps the order and recombines.
+            miniTrackbarVolcZero.Value = (int)(volcanismMap.VolcZeroPercent * 100);
+            labelVolcZero.Text = "%" + miniTrackbarVolcZero.Value.ToString();
+            miniTrackbarVolcIg.Value = (int)(volcanismMap.IgneousPercent * 100);
+            labelVolcIg.Text = "%" + miniTrackbarVolcIg.Value.ToString();
+            miniTrackbarVolcanoThresh.Value = (int)(volcanismMap.VolcanoPercent * 100);
+            labelVolcanoThresh.Text = "%" + miniTrackbarVolcanoThresh.Value.ToString();
+        }
         #endregion Volcanism Map
+
+        #region Savagery Map
+        // Set by buttonSetGradientCenter; the next left click on the savagery map picks the
+        // gradient centre instead of painting.
+        bool settingGradientCenter;
+
+        private void tabSavage_Enter(object sender, EventArgs e)
+        {
+            // The centre point boxes reach the last tile of the current map.
+            upDownSavHeartX.Maximum = savageryMap.Width - 1;
+            upDownSavHeartY.Maximum = savageryMap.Height - 1;
+            if (!savageryMap.IsInitialized)
+            {
+                this.undoToolStripMenuItem.Enabled = false;
+                this.redoToolStripMenuItem.Enabled = false;
+                return;
+            }
+            if (savageryMap.EditManager.HasUndoItems)
+            {
+                this.undoToolStripMenuItem.Enabled = true;
+            }
+            else
+            {
+                this.undoToolStripMenuItem.Enabled = false;
+            }
+
+            if (savageryMap.EditManager.HasRedoItems)
+            {
+                this.redoToolStripMenuItem.Enabled = true;
+            }
+            else
+            {
+                this.redoToolStripMenuItem.Enabled = false;
+            }
+            savageryMap.CombineMaps();
+            savageryMap.DrawSavageryMap(picBoxSavMap);
+            this.brushSettings.SetBrushSize(savageryMap.ZoomFactor);
+        }
+
+        private void tabSavage_Leave(object sender, EventArgs e)
+        {
+            this.undoToolStripMenuItem.Enabled = false;
+            this.redoToolStripMenuItem.Enabled = false;
+        }
+
+        private void groupBoxSavMap_SizeChanged(object sender, EventArgs e)
+        {
+            // Same stacking as the volcanism tab.
+            groupBoxSavGradMap.Top = groupBoxSavMap.Bottom + 1;
+            groupBoxSavNoise.Top = groupBoxSavGradMap.Bottom + 1;
+        }
+
+        private void groupBoxSavGradMap_SizeChanged(object sender, EventArgs e)
+        {
+            groupBoxSavNoise.Top = groupBoxSavGradMap.Bottom + 1;
+        }
+
+        private void comboBoxSavZoom_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            savageryMap.ZoomFactor = comboBoxSavZoom.SelectedIndex + 1;
+            if (savageryMap.NoiseMap.IsInitialized)
+            {
+                savageryMap.NoiseMap.DrawNoiseMap(savageryMap.ZoomFactor, picBoxSavNoise);
+            }
+            if (savageryMap.IsGradientInitialized)
+            {
+                savageryMap.DrawGradientMap(picBoxSavGradMap);
+            }
+            if (savageryMap.IsInitialized)
+            {
+                savageryMap.DrawSavageryMap(picBoxSavMap);
+            }
+
+            this.brushSettings.SetBrushSize(savageryMap.ZoomFactor);
+        }
+
+        private void comboBoxSavGradType_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            savageryMap.GradientType = comboBoxSavGradType.SelectedIndex;
+            this.DocumentDirty = true;
+            // Only Heart of Savagery (2) and Surrounded! (3) have a centre point.
+            bool hasCenter = comboBoxSavGradType.SelectedIndex >= 2;
+            upDownSavHeartX.Enabled = hasCenter;
+            upDownSavHeartY.Enabled = hasCenter;
+            buttonSetGradientCenter.Enabled = hasCenter;
+        }
+
+        private void upDownSavHeartX_ValueChanged(object sender, EventArgs e)
+        {
+            savageryMap.HeartLocation = new Point((int)upDownSavHeartX.Value, savageryMap.HeartLocation.Y);
+            this.DocumentDirty = true;
+        }
+
+        private void upDownSavHeartY_ValueChanged(object sender, EventArgs e)
+        {
+            savageryMap.HeartLocation = new Point(savageryMap.HeartLocation.X, (int)upDownSavHeartY.Value);
+            this.DocumentDirty = true;
+        }
+
+        private void buttonSetGradientCenter_Click(object sender, EventArgs e)
+        {
+            settingGradientCenter = true;
+            picBoxSavMap.Cursor = Cursors.Cross;
+        }
+
+        private void buttonGenSavGradMap_Click(object sender, EventArgs e)
+        {
+            Cursor = Cursors.WaitCursor;
+            savageryMap.GenerateGradientMap();
+            savageryMap.CombineMaps();
+            this.DocumentDirty = true;
+            savageryMap.DrawGradientMap(picBoxSavGradMap);
+            savageryMap.DrawSavageryMap(picBoxSavMap);
+            Cursor = Cursors.Arrow;
+        }
+
+        private void miniTrackbarSavGradWeight_ValueChanged(object sender, EventArgs e)
+        {
+            savageryMap.GradientWeight = miniTrackbarSavGradWeight.Value;
+            labelSavGradWeight.Text = "" + miniTrackbarSavGradWeight.Value.ToString();
+            // The gradient weight recombines only once a gradient map exists.
+            if (savageryMap.IsGradientInitialized)
+            {
+                savageryMap.CombineMaps();
+                this.DocumentDirty = true;
+                savageryMap.DrawSavageryMap(picBoxSavMap);
+            }
+        }
+
+        private void miniTrackbarSavNoiseWeight_ValueChanged(object sender, EventArgs e)
+        {
+            savageryMap.NoiseWeight = miniTrackbarSavNoiseWeight.Value;
+            labelSavNoiseWeight.Text = "Weight = " + miniTrackbarSavNoiseWeight.Value.ToString();
+            if (savageryMap.NoiseMap.IsInitialized)
+            {
+                savageryMap.CombineMaps();
+                this.DocumentDirty = true;
+                savageryMap.DrawSavageryMap(picBoxSavMap);
+            }
+        }
+
+        private void miniTrackbarSavNoiseSize_ValueChanged(object sender, EventArgs e)
+        {
+            savageryMap.NoiseMap.FeatureSize = (int)miniTrackbarSavNoiseSize.Value;
+            labelSavNoiseSize.Text = "Feature Size = " + miniTrackbarSavNoiseSize.Value.ToString();
+            if (savageryMap.NoiseMap.IsInitialized)
+            {
+                savageryMap.NoiseMap.GenerateNoiseMap();
+                savageryMap.CombineMaps();
+                this.DocumentDirty = true;
+                savageryMap.NoiseMap.DrawNoiseMap(savageryMap.ZoomFactor, picBoxSavNoise);
+                savageryMap.DrawSavageryMap(picBoxSavMap);
+            }
+        }
+
+        private void miniTrackbarSavNoiseSmoothness_ValueChanged(object sender, EventArgs e)
+        {
+            savageryMap.NoiseMap.Smoothness = (int)miniTrackbarSavNoiseSmoothness.Value;
+            labelSavNoiseSmoothness.Text = "Smoothness = " + miniTrackbarSavNoiseSmoothness.Value.ToString();
+            if (savageryMap.NoiseMap.IsInitialized)
+            {
+                savageryMap.NoiseMap.GenerateNoiseMap();
+                savageryMap.CombineMaps();
+                this.DocumentDirty = true;
+                savageryMap.NoiseMap.DrawNoiseMap(savageryMap.ZoomFactor, picBoxSavNoise);
+                savageryMap.DrawSavageryMap(picBoxSavMap);
+            }
+        }
+
+        private void buttonGenSavNoiseMap_Click(object sender, EventArgs e)
+        {
+            savageryMap.NoiseMap.ScrambleInputFields();
+            savageryMap.NoiseMap.GenerateNoiseMap();
+            savageryMap.CombineMaps();
+            this.DocumentDirty = true;
+            savageryMap.NoiseMap.DrawNoiseMap(savageryMap.ZoomFactor, picBoxSavNoise);
+            savageryMap.DrawSavageryMap(picBoxSavMap);
+        }
+
+        private void picBoxSavNoise_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (!savageryMap.NoiseMap.IsInitialized)
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                oldMouseLoc = new Point(e.X, e.Y);
+            }
+        }
+
+        private void picBoxSavNoise_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (!savageryMap.NoiseMap.IsInitialized)
+            {
+                return;
+            }
+            if (picBoxSavNoise.Capture)
+            {
+                if (e.Button == MouseButtons.Left)
+                {
+                    OffsetNoiseMapByMouse(e, savageryMap.NoiseMap);
+                    savageryMap.NoiseMap.DrawNoiseMap(savageryMap.ZoomFactor, picBoxSavNoise);
+                    savageryMap.CombineMaps();
+                    savageryMap.DrawSavageryMap(picBoxSavMap);
+                    picBoxSavNoise.Invalidate();
+                    picBoxSavMap.Invalidate();
+                    picBoxSavNoise.Update();
+                    picBoxSavMap.Update();
+                }
+            }
+        }
+
+        private void miniTrackbarSavBenign_ValueChanged(object sender, EventArgs e)
+        {
+            savageryMap.BenignPercent = ((double)miniTrackbarSavBenign.Value) * .01;
+            labelSavBenign.Text = "%" + miniTrackbarSavBenign.Value.ToString();
+            // Keeps benign <= neutral; the neutral handler recombines after a crossing.
+            if (savageryMap.BenignPercent > savageryMap.SavagePercent)
+            {
+                miniTrackbarSavNeutral.Value = miniTrackbarSavBenign.Value;
+                return;
+            }
+            if (savageryMap.IsInitialized)
+            {
+                savageryMap.CombineMaps();
+                this.DocumentDirty = true;
+                savageryMap.DrawSavageryMap(picBoxSavMap);
+            }
+        }
+
+        private void miniTrackbarSavNeutral_ValueChanged(object sender, EventArgs e)
+        {
+            // The neutral trackbar sets the savage threshold: tiles above it are savage.
+            savageryMap.SavagePercent = ((double)miniTrackbarSavNeutral.Value) * .01;
+            labelSavNeutral.Text = "%" + miniTrackbarSavNeutral.Value.ToString();
+            if (savageryMap.SavagePercent < savageryMap.BenignPercent)
+            {
+                miniTrackbarSavBenign.Value = miniTrackbarSavNeutral.Value;
+                return;
+            }
+            if (savageryMap.IsInitialized)
+            {
+                savageryMap.CombineMaps();
+                this.DocumentDirty = true;
+                savageryMap.DrawSavageryMap(picBoxSavMap);
+            }
+        }
+
+        private void picBoxSavMap_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (!savageryMap.IsInitialized)
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                // An armed pick takes this click as the centre point; the boxes' handlers store
+                // it and MouseUp disarms the pick.
+                if (settingGradientCenter)
+                {
+                    upDownSavHeartX.Value = e.Location.X / savageryMap.ZoomFactor;
+                    upDownSavHeartY.Value = e.Location.Y / savageryMap.ZoomFactor;
+                    return;
+                }
+                picBoxSavMap.Capture = true;
+                EditManager editManager = savageryMap.EditManager;
+                int x;
+                int y;
+                x = e.Location.X / savageryMap.ZoomFactor;
+                y = e.Location.Y / savageryMap.ZoomFactor;
+
+                editManager.BeginEdit(this.brushSettings);
+                editManager.Edit(x, y, (Map)savageryMap);
+                Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
+                    (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
+                savageryMap.CombineEdit(area);
+                savageryMap.DrawEdit(area);
+                picBoxSavMap.Invalidate();
+            }
+        }
+
+        private void picBoxSavMap_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (!savageryMap.IsInitialized)
+            {
+                return;
+            }
+            int x;
+            int y;
+            x = e.Location.X / savageryMap.ZoomFactor;
+            y = e.Location.Y / savageryMap.ZoomFactor;
+            if (!savageryMap.isOnMap(x, y))
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                EditManager editManager = savageryMap.EditManager;
+                editManager.Edit(x, y, (Map)savageryMap);
+                Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
+                    (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
+                savageryMap.CombineEdit(area);
+                savageryMap.DrawEdit(area);
+                picBoxSavMap.Invalidate();
+            }
+            double height = savageryMap.GetMapData(x, y);
+            toolStripStatusLabel1.Text = "(" + x.ToString() + "," + y.ToString() + ")     Value = " + height.ToString();
+        }
+
+        private void picBoxSavMap_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (!savageryMap.IsInitialized)
+            {
+                return;
+            }
+            if (e.Button == MouseButtons.Left)
+            {
+                if (settingGradientCenter)
+                {
+                    settingGradientCenter = false;
+                    picBoxSavMap.Cursor = Cursors.Default;
+                    return;
+                }
+                picBoxSavMap.Capture = false;
+                savageryMap.EditManager.EndEdit();
+                undoToolStripMenuItem.Enabled = true;
+                redoToolStripMenuItem.Enabled = false;
+                savageryMap.ResetPercents();
+                ResetSavTrackbars();
+                savageryMap.CombineMaps();
+                this.DocumentDirty = true;
+                savageryMap.DrawSavageryMap(picBoxSavMap);
+            }
+        }
+
+        private void ResetSavTrackbars()
+        {
+            // Same truncation as the rain trackbars: 0.456 shows as 45.
+            miniTrackbarSavBenign.Value = (int)(savageryMap.BenignPercent * 100);
+            labelSavBenign.Text = "%" + miniTrackbarSavBenign.Value.ToString();
+            miniTrackbarSavNeutral.Value = (int)(savageryMap.SavagePercent * 100);
+            labelSavNeutral.Text = "%" + miniTrackbarSavNeutral.Value.ToString();
+        }
+        #endregion Savagery Map
     }
 }

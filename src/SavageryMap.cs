@@ -105,11 +105,12 @@ namespace PerfectWorldDF
         }
 
         /// <summary>
-        /// Converts a slider-style integer into a weight, so 50 becomes 0.5. This property is
-        /// write-only.
+        /// Converts a slider-style integer into a weight, so 50 becomes 0.5, and reads back as the
+        /// slider value.
         /// </summary>
         public int NoiseWeight
         {
+            get { return (int)Math.Round(noiseWeight / ampScale); }
             set
             {
                 int inputVal = value;
@@ -119,6 +120,7 @@ namespace PerfectWorldDF
 
         public int GradientWeight
         {
+            get { return (int)Math.Round(gradientWeight / ampScale); }
             set
             {
                 int inputVal = value;

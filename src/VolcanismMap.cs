@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -134,10 +135,11 @@ namespace PerfectWorldDF
         }
 
         /// <summary>
-        /// Slider value times 0.01, so 50 gives a weight of 0.5.
+        /// Slider value times 0.01, so 50 gives a weight of 0.5; read back as the slider value.
         /// </summary>
         public int NoiseWeight
         {
+            get { return (int)Math.Round(noiseWeight / ampScale); }
             set
             {
                 int val = value;
@@ -147,6 +149,7 @@ namespace PerfectWorldDF
 
         public int CuspWeight
         {
+            get { return (int)Math.Round(cuspWeight / ampScale); }
             set
             {
                 int val = value;
