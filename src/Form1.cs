@@ -746,6 +746,8 @@ namespace PerfectWorldDF
             comboBoxBiomeZoom.SelectedIndex = 0;
             comboBoxSavGradType.SelectedIndex = 0;
             comboBoxBrushWidth.SelectedIndex = (int)BrushSettings.BrushWidth.Small;
+            // The Designer shows 70 for zero volcanism, where the map starts at 0.
+            ResetVolcTrackbars();
 
             foreach (ParamSet ps in worldGenFileManager.ParamSets)
             {
