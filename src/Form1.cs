@@ -1029,6 +1029,121 @@ namespace PerfectWorldDF
             labelBiomePWSav.Text = "NO";
         }
 
+        // The biome map last built by tabBiome_Enter, and the character set its glyphs come from.
+        BiomeMap biomeMap;
+        Bitmap charSet;
+
+        /// <summary>
+        /// Builds the biome map for the current param set. Each field comes from the program's own
+        /// map where it is initialized, else from the set's pre-set map, else from nowhere; the
+        /// source taken shows YES in the table.
+        /// </summary>
+        private void tabBiome_Enter(object sender, EventArgs e)
+        {
+            ParamSet ps = worldGenFileManager.CurrentParamSet;
+            ClearBiomeLabels();
+            // Program thresholds land on the game's band edges (elevation 100/300 of 400, rainfall
+            // 10/20/66, drainage 33/50/66, savagery 33/66 of 100), as the export does.
+            Map elevation = GetBiomeSource(finalElevationMap.IsInitialized, finalElevationMap,
+                new double[] { finalElevationMap.SeaLevelThreshold, finalElevationMap.TreeLineThreshold },
+                new double[] { 100, 300, 400 }, ps.usingElevMap, ps.elevationMap, labelBiomePWElev, labelBiomeDFElev);
+            Map rainfall = GetBiomeSource(rainfallMap.IsInitialized, rainfallMap,
+                new double[] { rainfallMap.DesertThreshold, rainfallMap.GrassThreshold, rainfallMap.ForestThreshold },
+                new double[] { 10, 20, 66, 100 }, ps.usingRainMap, ps.rainfallMap, labelBiomePWRain, labelBiomeDFRain);
+            Map drainage = GetBiomeSource(drainageMap.IsInitialized, drainageMap,
+                new double[] { drainageMap.DuneThreshold, drainageMap.RockThreshold, drainageMap.HillsThreshold },
+                new double[] { 33, 50, 66, 100 }, ps.usingDrainMap, ps.drainageMap, labelBiomePWDrain, labelBiomeDFDrain);
+            Map savagery = GetBiomeSource(savageryMap.IsInitialized, savageryMap,
+                new double[] { savageryMap.BenignThreshold, savageryMap.SavageThreshold },
+                new double[] { 33, 66, 100 }, ps.usingSavMap, ps.savageryMap, labelBiomePWSav, labelBiomeDFSav);
+
+            if (elevation == null)
+            {
+                biomeMap = null;
+                if (picBoxBiomeMap.Image != null)
+                    picBoxBiomeMap.Image.Dispose();
+                picBoxBiomeMap.Image = null;
+                toolStripStatusLabel1.Text = "No elevation map: generate one or attach a pre-set elevation map to draw the biome map.";
+                return;
+            }
+            biomeMap = new BiomeMap(elevation, rainfall, drainage, savagery);
+            biomeMap.DrawBiomeMap(picBoxBiomeMap, charSet, comboBoxBiomeZoom.SelectedIndex);
+        }
+
+        /// <summary>
+        /// Returns the field's map in the game's units, from the program's map when initialized, else
+        /// the pre-set map when the set uses one, else null, and marks the source's label.
+        /// </summary>
+        Map GetBiomeSource(bool pwInitialized, Map pwMap, double[] thresholds, double[] edges,
+            bool usingPreSet, Map preSet, Label pwLabel, Label dfLabel)
+        {
+            Map map;
+            Label label;
+            if (pwInitialized)
+            {
+                map = BiomeMap.ToGameUnits(pwMap, thresholds, edges);
+                label = pwLabel;
+            }
+            else if (usingPreSet)
+            {
+                map = preSet;
+                label = dfLabel;
+            }
+            else
+            {
+                return null;
+            }
+            label.BackColor = Color.PaleGreen;
+            label.Text = "YES";
+            return map;
+        }
+
+        private void comboBoxBiomeZoom_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (biomeMap != null)
+                biomeMap.DrawBiomeMap(picBoxBiomeMap, charSet, comboBoxBiomeZoom.SelectedIndex);
+        }
+
+        private void picBoxBiomeMap_MouseMove(object sender, MouseEventArgs e)
+        {
+            if (biomeMap == null)
+                return;
+            int x = e.Location.X / biomeMap.CellWidth;
+            int y = e.Location.Y / biomeMap.CellHeight;
+            if (!biomeMap.isOnMap(x, y))
+                return;
+            toolStripStatusLabel1.Text = "(" + x.ToString() + "," + y.ToString() + ")     " + biomeMap.GetTileName(x, y);
+        }
+
+        private void buttonOpenCharSet_Click(object sender, EventArgs e)
+        {
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Title = "DF Character Set File";
+            dialog.Filter = "Image files (*.png;*.bmp;*.gif;*.jpg)|*.png;*.bmp;*.gif;*.jpg|All files (*.*)|*.*";
+            if (dialog.ShowDialog() != DialogResult.OK)
+                return;
+            if (!LoadCharSet(dialog.FileName))
+                MessageBox.Show(dialog.FileName + " is not an image file.", "DF Character Set File");
+        }
+
+        /// <summary>
+        /// Takes the image as the character set (16 × 16 glyphs in CP437 order) and shows its name.
+        /// Returns false, keeping the old one, when the file is not an image.
+        /// </summary>
+        bool LoadCharSet(string fileName)
+        {
+            try
+            {
+                charSet = new Bitmap(fileName);
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
+            textBoxCharSetName.Text = System.IO.Path.GetFileName(fileName);
+            return true;
+        }
+
 
 
     }
