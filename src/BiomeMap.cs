@@ -133,10 +133,10 @@ namespace PerfectWorldDF
         }
 
         /// <summary>
-        /// Converts a program map (0..1) into the game's units, each band filled linearly so that
-        /// every threshold lands on its band edge: thresholds[i] becomes edges[i], and 1 becomes the
-        /// last edge, the field's maximum. Example: elevation with thresholds {sea level, tree line}
-        /// and edges {100, 300, 400}.
+        /// Converts a program map (0..1) into whole game values as the world_gen export does: the
+        /// tiles between thresholds[i] and thresholds[i+1] fill edges[i]..edges[i+1] linearly,
+        /// rounded down, so each tile stays in its band. Both arrays run from the ends, e.g.
+        /// elevation {0, sea level, tree line, 1} onto {0, 100, 300, 400}.
         /// </summary>
         public static Map ToGameUnits(Map map, double[] thresholds, double[] edges)
         {
@@ -146,20 +146,12 @@ namespace PerfectWorldDF
                 for (int x = 0; x < map.Width; x++)
                 {
                     double value = map.GetMapData(x, y);
-                    double low = 0;
-                    double lowEdge = 0;
                     int i = 0;
-                    while (i < thresholds.Length && value >= thresholds[i])
-                    {
-                        low = thresholds[i];
-                        lowEdge = edges[i];
+                    while (i < thresholds.Length - 2 && value >= thresholds[i + 1])
                         i++;
-                    }
-                    double high = i < thresholds.Length ? thresholds[i] : 1;
-                    double gameValue = edges[i];
-                    if (high > low)
-                        gameValue = lowEdge + (value - low) / (high - low) * (edges[i] - lowEdge);
-                    gameMap.SetMapData(x, y, gameValue);
+                    double range = thresholds[i + 1] - thresholds[i];
+                    double fraction = range > 0 ? (value - thresholds[i]) / range : 0;
+                    gameMap.SetMapData(x, y, Math.Floor(edges[i] + fraction * (edges[i + 1] - edges[i])));
                 }
             }
             return gameMap;

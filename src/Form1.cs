@@ -1045,17 +1045,17 @@ namespace PerfectWorldDF
             // Program thresholds land on the game's band edges (elevation 100/300 of 400, rainfall
             // 10/20/66, drainage 33/50/66, savagery 33/66 of 100), as the export does.
             Map elevation = GetBiomeSource(finalElevationMap.IsInitialized, finalElevationMap,
-                new double[] { finalElevationMap.SeaLevelThreshold, finalElevationMap.TreeLineThreshold },
-                new double[] { 100, 300, 400 }, ps.usingElevMap, ps.elevationMap, labelBiomePWElev, labelBiomeDFElev);
+                new double[] { 0, finalElevationMap.SeaLevelThreshold, finalElevationMap.TreeLineThreshold, 1 },
+                new double[] { 0, 100, 300, 400 }, ps.usingElevMap, ps.elevationMap, labelBiomePWElev, labelBiomeDFElev);
             Map rainfall = GetBiomeSource(rainfallMap.IsInitialized, rainfallMap,
-                new double[] { rainfallMap.DesertThreshold, rainfallMap.GrassThreshold, rainfallMap.ForestThreshold },
-                new double[] { 10, 20, 66, 100 }, ps.usingRainMap, ps.rainfallMap, labelBiomePWRain, labelBiomeDFRain);
+                new double[] { 0, rainfallMap.DesertThreshold, rainfallMap.GrassThreshold, rainfallMap.ForestThreshold, 1 },
+                new double[] { 0, 10, 20, 66, 100 }, ps.usingRainMap, ps.rainfallMap, labelBiomePWRain, labelBiomeDFRain);
             Map drainage = GetBiomeSource(drainageMap.IsInitialized, drainageMap,
-                new double[] { drainageMap.DuneThreshold, drainageMap.RockThreshold, drainageMap.HillsThreshold },
-                new double[] { 33, 50, 66, 100 }, ps.usingDrainMap, ps.drainageMap, labelBiomePWDrain, labelBiomeDFDrain);
+                new double[] { 0, drainageMap.DuneThreshold, drainageMap.RockThreshold, drainageMap.HillsThreshold, 1 },
+                new double[] { 0, 33, 50, 66, 100 }, ps.usingDrainMap, ps.drainageMap, labelBiomePWDrain, labelBiomeDFDrain);
             Map savagery = GetBiomeSource(savageryMap.IsInitialized, savageryMap,
-                new double[] { savageryMap.BenignThreshold, savageryMap.SavageThreshold },
-                new double[] { 33, 66, 100 }, ps.usingSavMap, ps.savageryMap, labelBiomePWSav, labelBiomeDFSav);
+                new double[] { 0, savageryMap.BenignThreshold, savageryMap.SavageThreshold, 1 },
+                new double[] { 0, 33, 66, 100 }, ps.usingSavMap, ps.savageryMap, labelBiomePWSav, labelBiomeDFSav);
 
             if (elevation == null)
             {

@@ -34,10 +34,10 @@ namespace PerfectWorldDF.Tests
             program.SetMapData(0, 0, .399);
             program.SetMapData(1, 0, .4);
             program.SetMapData(2, 0, .7);
-            Map game = BiomeMap.ToGameUnits(program, new double[] { .4, .7 }, new double[] { 100, 300, 400 });
-            Assert.InRange(game.GetMapData(0, 0), 99, 99.99);
-            Assert.Equal(100, game.GetMapData(1, 0), 6);
-            Assert.Equal(300, game.GetMapData(2, 0), 6);
+            Map game = BiomeMap.ToGameUnits(program, new double[] { 0, .4, .7, 1 }, new double[] { 0, 100, 300, 400 });
+            Assert.Equal(99, game.GetMapData(0, 0));
+            Assert.Equal(100, game.GetMapData(1, 0));
+            Assert.Equal(300, game.GetMapData(2, 0));
         }
 
         [Fact]
