@@ -7,6 +7,433 @@ namespace PerfectWorldDF
     {
         #region Global Functions
         #region DrawingFuncitons
+        // The map set file last opened or saved; null until then.
+        string mapSetFileName;
+
+        // Saves the map set every N minutes while it has unsaved changes (Options tab).
+        Timer autoSaveTimer;
+
+        // The map tabs' control values as the Designer sets them, which new maps start from.
+        byte[] designerControlValues;
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            autoSaveTimer = new Timer(components);
+            autoSaveTimer.Tick += autoSaveTimer_Tick;
+            designerControlValues = GetMapControlValues();
+        }
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (!this.DocumentDirty)
+            {
+                return;
+            }
+            DialogResult dr = MessageBox.Show("The map set has unsaved changes. Would you like to " +
+                "save them before closing?", "Closing", MessageBoxButtons.YesNoCancel);
+            if (dr == DialogResult.Yes)
+            {
+                saveMapSetToolStripMenuItem_Click(sender, e);
+                // A save dialog that was cancelled leaves the changes unsaved, so the form stays open.
+                e.Cancel = this.DocumentDirty;
+            }
+            else if (dr == DialogResult.Cancel)
+            {
+                e.Cancel = true;
+            }
+        }
+
+        #region Brush
+        private void upDownBrushEffect_ValueChanged(object sender, EventArgs e)
+        {
+            brushSettings.Value = (double)upDownBrushEffect.Value;
+        }
+
+        private void comboBoxBrushWidth_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            // The items are in the order of BrushSettings.BrushWidth: Point, Small, Large.
+            brushSettings.Width = (BrushSettings.BrushWidth)comboBoxBrushWidth.SelectedIndex;
+        }
+
+        private void checkBoxSmoothBrush_CheckedChanged(object sender, EventArgs e)
+        {
+            brushSettings.Smoothing = checkBoxSmoothBrush.Checked;
+        }
+        #endregion Brush
+
+        #region Undo Redo
+        private void undoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            EditManager editManager = GetVisibleEditManager();
+            if (editManager == null)
+            {
+                return;
+            }
+            editManager.Undo();
+            RecombineVisibleMap(editManager);
+        }
+
+        private void redoToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            EditManager editManager = GetVisibleEditManager();
+            if (editManager == null)
+            {
+                return;
+            }
+            editManager.Redo();
+            RecombineVisibleMap(editManager);
+        }
+
+        /// <summary>
+        /// The EditManager of the map painted on the visible tab, or null on a tab without one.
+        /// </summary>
+        EditManager GetVisibleEditManager()
+        {
+            if (tabControl1.SelectedTab == tabElev)
+                return finalElevationMap.EditManager;
+            if (tabControl1.SelectedTab == tabRain)
+                return rainfallMap.EditManager;
+            if (tabControl1.SelectedTab == tabDrain)
+                return drainageMap.EditManager;
+            if (tabControl1.SelectedTab == tabVolcanism)
+                return volcanismMap.EditManager;
+            if (tabControl1.SelectedTab == tabSavage)
+                return savageryMap.EditManager;
+            return null;
+        }
+
+        /// <summary>
+        /// After an undo or redo: recombines the visible tab's map with its kept strokes, shows its
+        /// percents on the trackbars, redraws it and enables the menu items as the Enter handlers do.
+        /// </summary>
+        void RecombineVisibleMap(EditManager editManager)
+        {
+            if (tabControl1.SelectedTab == tabElev)
+            {
+                finalElevationMap.CombineMaps();
+                ResetTrackBars();
+                finalElevationMap.DrawFinalElevationMap(picBoxFinalElev);
+            }
+            else if (tabControl1.SelectedTab == tabRain)
+            {
+                rainfallMap.CombineMaps();
+                ResetRainTrackbars();
+                rainfallMap.DrawRainfallMap(picBoxRainMap);
+            }
+            else if (tabControl1.SelectedTab == tabDrain)
+            {
+                drainageMap.CombineMaps();
+                ResetDrainTrackbars();
+                drainageMap.DrawDrainageMap(picBoxDrainMap);
+            }
+            else if (tabControl1.SelectedTab == tabVolcanism)
+            {
+                volcanismMap.CombineMaps();
+                ResetVolcTrackbars();
+                volcanismMap.DrawVolcanismMap(picBoxVolcMap);
+            }
+            else
+            {
+                savageryMap.CombineMaps();
+                ResetSavTrackbars();
+                savageryMap.DrawSavageryMap(picBoxSavMap);
+            }
+            this.DocumentDirty = true;
+            this.undoToolStripMenuItem.Enabled = editManager.HasUndoItems;
+            this.redoToolStripMenuItem.Enabled = editManager.HasRedoItems;
+        }
+        #endregion Undo Redo
+
+        #region Map Set Files
+        private void openMapSetToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Filter = "Map Set (*.pwm)|*.pwm|All Files (*.*)|*.*";
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    OpenMapSet(dialog.FileName);
+                }
+            }
+        }
+
+        private void saveMapSetToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // With no file opened or saved yet, Save asks where as Save As does.
+            if (mapSetFileName == null)
+            {
+                saveMapSetAsToolStripMenuItem_Click(sender, e);
+                return;
+            }
+            SaveMapSet(mapSetFileName);
+        }
+
+        private void saveMapSetAsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            using (SaveFileDialog dialog = new SaveFileDialog())
+            {
+                dialog.Filter = "Map Set (*.pwm)|*.pwm|All Files (*.*)|*.*";
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    SaveMapSet(dialog.FileName);
+                }
+            }
+        }
+
+        private void upDownAutoSaveMinutes_ValueChanged(object sender, EventArgs e)
+        {
+            // 0 switches auto save off.
+            if (upDownAutoSaveMinutes.Value > 0)
+            {
+                autoSaveTimer.Interval = (int)upDownAutoSaveMinutes.Value * 60000;
+            }
+            autoSaveTimer.Enabled = upDownAutoSaveMinutes.Value > 0;
+        }
+
+        private void autoSaveTimer_Tick(object sender, EventArgs e)
+        {
+            if (this.DocumentDirty && mapSetFileName != null)
+            {
+                SaveMapSet(mapSetFileName);
+            }
+        }
+
+        /// <summary>
+        /// Writes the final elevation map first (it holds the map size, and the other maps read
+        /// back with it), then the rainfall, drainage, volcanism and savagery maps, then the map
+        /// tabs' control values, whose settings the maps do not all give back.
+        /// </summary>
+        void SaveMapSet(string fileName)
+        {
+            using (System.IO.FileStream stream = System.IO.File.Create(fileName))
+            {
+                finalElevationMap.ToStream(stream);
+                rainfallMap.ToStream(stream);
+                drainageMap.ToStream(stream);
+                volcanismMap.ToStream(stream);
+                savageryMap.ToStream(stream);
+                WriteMapControlValues(stream);
+            }
+            mapSetFileName = fileName;
+            this.DocumentDirty = false;
+        }
+
+        /// <summary>
+        /// Reads a map set written by SaveMapSet. The control values are set once the maps are in
+        /// place, so their handlers push into the new maps what the maps do not give back.
+        /// </summary>
+        void OpenMapSet(string fileName)
+        {
+            using (System.IO.FileStream stream = System.IO.File.OpenRead(fileName))
+            {
+                finalElevationMap = FinalElevationMap.FromStream(stream);
+                width = finalElevationMap.Width;
+                height = finalElevationMap.Height;
+                rainfallMap = RainfallMap.FromStream(stream, finalElevationMap);
+                drainageMap = DrainageMap.FromStream(stream, finalElevationMap);
+                volcanismMap = VolcanismMap.FromStream(stream, finalElevationMap);
+                savageryMap = SavageryMap.FromStream(stream, finalElevationMap);
+                ReadMapControlValues(stream);
+            }
+            mapSetFileName = fileName;
+            ShowMaps();
+            // The shadow and std-dev maps read back belong to the settings read back with them.
+            buttonGenerateRain.BackColor = SystemColors.Control;
+            buttonGenerateDrain.BackColor = SystemColors.Control;
+            this.DocumentDirty = false;
+        }
+
+        /// <summary>
+        /// Every control on the map tabs, depth first in the Designer's order.
+        /// </summary>
+        System.Collections.Generic.List<Control> GetMapTabControls()
+        {
+            System.Collections.Generic.List<Control> controls = new System.Collections.Generic.List<Control>();
+            foreach (Control tab in new Control[] { tabElev, tabRain, tabDrain, tabVolcanism, tabSavage })
+            {
+                AddChildControls(tab, controls);
+            }
+            return controls;
+        }
+
+        void AddChildControls(Control parent, System.Collections.Generic.List<Control> controls)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                controls.Add(control);
+                AddChildControls(control, controls);
+            }
+        }
+
+        /// <summary>
+        /// Writes the values of the map tabs' trackbars, up-downs, check boxes and the gradient type
+        /// box; the zoom boxes are left out, as opening keeps the zoom.
+        /// </summary>
+        void WriteMapControlValues(System.IO.Stream stream)
+        {
+            System.IO.BinaryWriter bw = new System.IO.BinaryWriter(stream);
+            foreach (Control control in GetMapTabControls())
+            {
+                if (control is TrackBar)
+                    bw.Write(((TrackBar)control).Value);
+                else if (control is NumericUpDown)
+                    bw.Write(((NumericUpDown)control).Value);
+                else if (control is CheckBox)
+                    bw.Write(((CheckBox)control).Checked);
+                else if (control is ComboBox && !control.Name.EndsWith("Zoom"))
+                    bw.Write(((ComboBox)control).SelectedIndex);
+            }
+        }
+
+        /// <summary>
+        /// Sets back the values WriteMapControlValues wrote. Each control that changes raises its
+        /// handler, which sets the map and its label as when the user moves it.
+        /// </summary>
+        void ReadMapControlValues(System.IO.Stream stream)
+        {
+            System.IO.BinaryReader br = new System.IO.BinaryReader(stream);
+            foreach (Control control in GetMapTabControls())
+            {
+                if (control is TrackBar)
+                    ((TrackBar)control).Value = br.ReadInt32();
+                else if (control is NumericUpDown)
+                    ((NumericUpDown)control).Value = br.ReadDecimal();
+                else if (control is CheckBox)
+                    ((CheckBox)control).Checked = br.ReadBoolean();
+                else if (control is ComboBox && !control.Name.EndsWith("Zoom"))
+                    ((ComboBox)control).SelectedIndex = br.ReadInt32();
+            }
+        }
+
+        byte[] GetMapControlValues()
+        {
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            WriteMapControlValues(stream);
+            return stream.ToArray();
+        }
+
+        /// <summary>
+        /// Clears the map tabs' pictures, draws every initialized map at its tab's zoom and enters
+        /// the visible tab again, which sets the undo and redo items from its map.
+        /// </summary>
+        void ShowMaps()
+        {
+            foreach (Control control in GetMapTabControls())
+            {
+                if (control is PictureBox)
+                    ((PictureBox)control).Image = null;
+            }
+            comboBoxElevZoom_SelectedIndexChanged(this, EventArgs.Empty);
+            comboBoxRainZoom_SelectedIndexChanged(this, EventArgs.Empty);
+            comboBoxDrainZoom_SelectedIndexChanged(this, EventArgs.Empty);
+            comboBoxVolcZoom_SelectedIndexChanged(this, EventArgs.Empty);
+            comboBoxSavZoom_SelectedIndexChanged(this, EventArgs.Empty);
+            if (tabControl1.SelectedTab == tabElev)
+                tabElev_Enter(this, EventArgs.Empty);
+            else if (tabControl1.SelectedTab == tabRain)
+                tabRain_Enter(this, EventArgs.Empty);
+            else if (tabControl1.SelectedTab == tabDrain)
+                tabDrain_Enter(this, EventArgs.Empty);
+            else if (tabControl1.SelectedTab == tabVolcanism)
+                tabVolcanism_Enter(this, EventArgs.Empty);
+            else if (tabControl1.SelectedTab == tabSavage)
+                tabSavage_Enter(this, EventArgs.Empty);
+        }
+        #endregion Map Set Files
+
+        #region Map Aspect Ratio
+        private void x1ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetMapAspectRatio(257, 257);
+        }
+
+        private void x1ToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            SetMapAspectRatio(257, 129);
+        }
+
+        private void x1ToolStripMenuItem2_Click(object sender, EventArgs e)
+        {
+            SetMapAspectRatio(257, 65);
+        }
+
+        private void x1ToolStripMenuItem3_Click(object sender, EventArgs e)
+        {
+            SetMapAspectRatio(257, 33);
+        }
+
+        private void x1ToolStripMenuItem4_Click(object sender, EventArgs e)
+        {
+            SetMapAspectRatio(257, 17);
+        }
+
+        private void x2ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetMapAspectRatio(129, 257);
+        }
+
+        private void x4ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetMapAspectRatio(65, 257);
+        }
+
+        private void x8ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetMapAspectRatio(33, 257);
+        }
+
+        private void x16ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetMapAspectRatio(17, 257);
+        }
+
+        private void matchParamSetToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetMapAspectRatio(worldGenFileManager.CurrentParamSet.SizeX, worldGenFileManager.CurrentParamSet.SizeY);
+        }
+
+        /// <summary>
+        /// Re-creates every map in the shape of a sizeX by sizeY world. The game's sizes are 2^n + 1,
+        /// so the long side is made 257 and the short one keeps the ratio exactly: 129 by 65 gives
+        /// 257 by 129.
+        /// </summary>
+        void SetMapAspectRatio(int sizeX, int sizeY)
+        {
+            int newWidth = 257;
+            int newHeight = 257;
+            if (sizeX > sizeY)
+            {
+                newHeight = ((sizeY - 1) * 256 / (sizeX - 1)) + 1;
+            }
+            else
+            {
+                newWidth = ((sizeX - 1) * 256 / (sizeY - 1)) + 1;
+            }
+            if (newWidth == width && newHeight == height)
+            {
+                return;
+            }
+            if (finalElevationMap.IsInitialized || rainfallMap.IsInitialized || drainageMap.IsInitialized ||
+                volcanismMap.IsInitialized || savageryMap.IsInitialized)
+            {
+                DialogResult dr = MessageBox.Show("Changing the map aspect ratio will delete all of the " +
+                    "painted maps. Is that OK?", "Set Map Aspect Ratio", MessageBoxButtons.YesNo);
+                if (dr != DialogResult.Yes)
+                {
+                    return;
+                }
+            }
+            width = newWidth;
+            height = newHeight;
+            // The new maps start from their class defaults, which are the Designer's; going to those
+            // values and back raises the handlers that give the maps the tabs' current settings.
+            byte[] controlValues = GetMapControlValues();
+            CreateMaps();
+            ReadMapControlValues(new System.IO.MemoryStream(designerControlValues));
+            ReadMapControlValues(new System.IO.MemoryStream(controlValues));
+            ShowMaps();
+        }
+        #endregion Map Aspect Ratio
         #endregion OrganizationalFunctions
 
         #region Final Elevation Map
