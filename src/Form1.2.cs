@@ -328,6 +328,7 @@ namespace PerfectWorldDF
             comboBoxDrainZoom_SelectedIndexChanged(this, EventArgs.Empty);
             comboBoxVolcZoom_SelectedIndexChanged(this, EventArgs.Empty);
             comboBoxSavZoom_SelectedIndexChanged(this, EventArgs.Empty);
+            ResetCoastButtons();
             if (tabControl1.SelectedTab == tabElev)
                 tabElev_Enter(this, EventArgs.Empty);
             else if (tabControl1.SelectedTab == tabRain)

@@ -683,22 +683,7 @@ namespace PerfectWorldDF
         Map ExportMap(Map map, double[] thresholds, double[] bandEdges)
         {
             Map small = Map.ShrinkMap(map, worldGenFileManager.CurrentParamSet.SizeX, worldGenFileManager.CurrentParamSet.SizeY);
-            for (int y = 0; y < small.Height; y++)
-            {
-                for (int x = 0; x < small.Width; x++)
-                {
-                    double value = small.GetMapData(x, y);
-                    int band = thresholds.Length - 2;
-                    while (band > 0 && value < thresholds[band])
-                    {
-                        band--;
-                    }
-                    double range = thresholds[band + 1] - thresholds[band];
-                    double fraction = range > 0 ? (value - thresholds[band]) / range : 0;
-                    small.SetMapData(x, y, Math.Floor(bandEdges[band] + fraction * (bandEdges[band + 1] - bandEdges[band])));
-                }
-            }
-            return small;
+            return BiomeMap.ToGameUnits(small, thresholds, bandEdges);
         }
 
 
