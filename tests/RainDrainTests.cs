@@ -64,16 +64,22 @@ namespace PerfectWorldDF.Tests
         }
 
         [Fact]
-        public void RainPercentsGiveThoseSharesOfTiles()
+        public void RainAndDrainagePercentsGiveThoseSharesOfTiles()
         {
             using (Form1 form = new Form1())
             {
                 RainfallMap rain = FormHelper.Get<RainfallMap>(form, "rainfallMap");
+                DrainageMap drain = FormHelper.Get<DrainageMap>(form, "drainageMap");
                 FormHelper.Call(form, "buttonGenerateRainNoise_Click", null, EventArgs.Empty);
+                FormHelper.Call(form, "buttonGenerateDrainNoise_Click", null, EventArgs.Empty);
                 FormHelper.Get<MiniTrackbar>(form, "miniTrackbarDesert").Value = 30;
+                FormHelper.Get<MiniTrackbar>(form, "miniTrackbarHills").Value = 70;
                 Assert.Equal(0.30, Share(rain, rain.DesertThreshold), 2);
                 Assert.Equal(0.60, Share(rain, rain.GrassThreshold), 2);
                 Assert.Equal(0.91, Share(rain, rain.ForestThreshold), 2);
+                Assert.Equal(0.15, Share(drain, drain.DuneThreshold), 2);
+                Assert.Equal(0.50, Share(drain, drain.RockThreshold), 2);
+                Assert.Equal(0.70, Share(drain, drain.HillsThreshold), 2);
             }
         }
 
@@ -94,20 +100,6 @@ namespace PerfectWorldDF.Tests
                 filterSize.Value = 15;
                 FormHelper.Call(form, "buttonGenerateDrain_Click", null, EventArgs.Empty);
                 Assert.True(drain.GetMapData(131, 100) > drain.GetMapData(200, 100));
-            }
-        }
-
-        [Fact]
-        public void DrainagePercentsGiveThoseSharesOfTiles()
-        {
-            using (Form1 form = new Form1())
-            {
-                DrainageMap drain = FormHelper.Get<DrainageMap>(form, "drainageMap");
-                FormHelper.Call(form, "buttonGenerateDrainNoise_Click", null, EventArgs.Empty);
-                FormHelper.Get<MiniTrackbar>(form, "miniTrackbarHills").Value = 70;
-                Assert.Equal(0.15, Share(drain, drain.DuneThreshold), 2);
-                Assert.Equal(0.50, Share(drain, drain.RockThreshold), 2);
-                Assert.Equal(0.70, Share(drain, drain.HillsThreshold), 2);
             }
         }
 
