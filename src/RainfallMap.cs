@@ -15,8 +15,8 @@ namespace PerfectWorldDF
         // tile over water, the share of its moisture it rains out per tile over level ground, and
         // the share it rains out per unit of elevation it is lifted
         private const double waterPickup = 0.1;
-        private const double levelRain = 0.01;
-        private const double liftRain = 5;
+        private const double levelRain = 0.005;
+        private const double liftRain = 2;
 
         // desert, grassland, forest and wettest bands, each from its driest colour to its wettest
         private static readonly Color[] bandColors =
@@ -93,8 +93,8 @@ namespace PerfectWorldDF
         /// <summary>
         /// Blows the wind across the elevation map. The air takes up moisture over water, rains
         /// out a little over every tile and much more where the ground rises under it, so it
-        /// reaches the lee side of high ground dry. The rain each tile gets is normalised into
-        /// the shadow map.
+        /// reaches the lee side of high ground dry. The moisture the air brings to each tile is
+        /// normalised into the shadow map.
         /// </summary>
         public void GenerateRainShadow()
         {
@@ -121,18 +121,15 @@ namespace PerfectWorldDF
                     // The air rides over the sea's surface, not its floor.
                     ground[line, i] = Math.Max(elevations.GetMapData(x, y), elevations.SeaLevelThreshold);
 
-                    // Air blows in from beyond the map moist and level with the ground; on the
-                    // map it comes from between two tiles of the line before, held to the sides.
+                    // Air blows in from beyond the map moist and level with the ground. On the
+                    // map it comes from the line before, its moisture mixed with the air beside.
                     double water = 1;
                     double upGround = ground[line, i];
                     if (upLine >= 0 && upLine < lines)
                     {
-                        double up = Math.Min(Math.Max(i - drift, 0), length - 1);
-                        int i0 = (int)up;
-                        int i1 = Math.Min(i0 + 1, length - 1);
-                        double f = up - i0;
-                        water = moisture[upLine, i0] * (1 - f) + moisture[upLine, i1] * f;
-                        upGround = ground[upLine, i0] * (1 - f) + ground[upLine, i1] * f;
+                        double up = i - drift;
+                        water = (Upwind(moisture, upLine, up - 1) + Upwind(moisture, upLine, up) + Upwind(moisture, upLine, up + 1)) / 3;
+                        upGround = Upwind(ground, upLine, up);
                     }
 
                     if (elevations.IsBelowSeaLevel(x, y))
@@ -141,12 +138,23 @@ namespace PerfectWorldDF
                     }
                     double rain = water * Math.Min(1, levelRain * step + liftRain * Math.Max(0, ground[line, i] - upGround));
                     moisture[line, i] = water - rain;
-                    sourceMap.SetMapData(x, y, rain);
+                    sourceMap.SetMapData(x, y, water);
                 }
             }
 
             sourceMap.NormalizeMap();
             sourceInitialized = true;
+        }
+
+        // The value between two tiles of a line at a fractional place, held to the line's ends.
+        private static double Upwind(double[,] grid, int line, double at)
+        {
+            int last = grid.GetLength(1) - 1;
+            at = Math.Min(Math.Max(at, 0), last);
+            int i0 = (int)at;
+            int i1 = Math.Min(i0 + 1, last);
+            double f = at - i0;
+            return grid[line, i0] * (1 - f) + grid[line, i1] * f;
         }
 
         public void DrawRainfallMap(PictureBox pBox)

@@ -43,7 +43,7 @@ namespace PerfectWorldDF.Tests
         }
 
         [Fact]
-        public void WindwardSlopeGetsRainAndTheLeeStaysDryFromEveryDirection()
+        public void WindwardSideGetsMoreRainThanTheLeeFromEveryDirection()
         {
             using (Form1 form = new Form1())
             {
@@ -56,9 +56,9 @@ namespace PerfectWorldDF.Tests
                     angleBox.Angle = k * Math.PI / 4;
                     FormHelper.Call(form, "buttonGenerateRain_Click", null, EventArgs.Empty);
                     Vector wind = Vector.GetUnitVectorFromAngle(angleBox.Angle);
-                    // each against the tile as far downwind but beside the hill
-                    Assert.True(Rain(rain, wind, -8, 0) > 2 * Rain(rain, wind, -8, 60));
-                    Assert.True(2 * Rain(rain, wind, 25, 0) < Rain(rain, wind, 25, 60));
+                    // behind the hill it is drier than before it, and than as far downwind beside it
+                    Assert.True(Rain(rain, wind, -25, 0) > 2 * Rain(rain, wind, 25, 0));
+                    Assert.True(Rain(rain, wind, 25, 60) > 2 * Rain(rain, wind, 25, 0));
                 }
             }
         }
