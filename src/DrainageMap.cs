@@ -16,10 +16,10 @@ namespace PerfectWorldDF
         // to its best drained
         private static readonly Color[] bandColors =
         {
-            Color.FromArgb(70, 110, 100), Color.FromArgb(110, 140, 110),
-            Color.FromArgb(170, 190, 110), Color.FromArgb(200, 190, 130),
-            Color.FromArgb(180, 150, 100), Color.FromArgb(140, 110, 70),
-            Color.FromArgb(120, 95, 75), Color.FromArgb(70, 55, 45)
+            Color.FromArgb(60, 120, 110), Color.FromArgb(90, 150, 120),
+            Color.FromArgb(150, 200, 100), Color.FromArgb(190, 215, 120),
+            Color.FromArgb(215, 185, 120), Color.FromArgb(180, 140, 90),
+            Color.FromArgb(140, 100, 70), Color.FromArgb(90, 65, 45)
         };
 
         // the side of the square the standard deviation is taken over
