@@ -158,7 +158,7 @@ namespace PerfectWorldDF
 
                             // scale the values to get back into range, then adjust for our
                             // previous edits and blend in the current one
-                            val *= GetNormalizationFactor(x, y);
+                            val = (val - normalizationMin) * GetNormalizationFactor(x, y);
                             val = editMan.GetAllEditsForTile(x, y, val);
                             val = (val * (1 - weight)) + (editMan.CurrentEdit.Altitude * weight);
                             SetMapData(x, y, val);
