@@ -733,6 +733,8 @@ namespace PerfectWorldDF
             comboBoxBrushWidth.SelectedIndex = (int)BrushSettings.BrushWidth.Small;
             // The Designer shows 70 for zero volcanism, where the map starts at 0.
             ResetVolcTrackbars();
+            // The Designer turns only the angle box; its degrees box starts at 0.
+            upDownWindAngle.Value = (decimal)angleBox1.AngleInDegrees;
 
             foreach (ParamSet ps in worldGenFileManager.ParamSets)
             {
