@@ -55,8 +55,6 @@ namespace PerfectWorldDF
         // side of the square the greyscale mean filter averages over
         private int filterSize;
 
-        // the minimum NormalizeMap took off, so CombineEdit can redo the normalisation
-
         public EditManager EditManager
         {
             get { return editMan; }

@@ -640,50 +640,72 @@ namespace PerfectWorldDF
 
         void ExportElevationMap()
         {
-            worldGenFileManager.CurrentParamSet.elevationMap = ExportMap(finalElevationMap.CopyWithSmallOceansFilled(),
-                new double[] { 0, finalElevationMap.SeaLevelThreshold, finalElevationMap.TreeLineThreshold, 1 },
-                new double[] { 0, 100, 300, 400 });
+            worldGenFileManager.CurrentParamSet.elevationMap = ElevationInGameUnits(ShrinkToParamSet(finalElevationMap.CopyWithSmallOceansFilled()));
         }
 
         void ExportRainfallMap()
         {
-            worldGenFileManager.CurrentParamSet.rainfallMap = ExportMap(rainfallMap,
-                new double[] { 0, rainfallMap.DesertThreshold, rainfallMap.GrassThreshold, rainfallMap.ForestThreshold, 1 },
-                new double[] { 0, 10, 20, 66, 100 });
+            worldGenFileManager.CurrentParamSet.rainfallMap = RainfallInGameUnits(ShrinkToParamSet(rainfallMap));
         }
 
         void ExportDrainageMap()
         {
-            worldGenFileManager.CurrentParamSet.drainageMap = ExportMap(drainageMap,
-                new double[] { 0, drainageMap.DuneThreshold, drainageMap.RockThreshold, drainageMap.HillsThreshold, 1 },
-                new double[] { 0, 33, 50, 66, 100 });
+            worldGenFileManager.CurrentParamSet.drainageMap = DrainageInGameUnits(ShrinkToParamSet(drainageMap));
         }
 
         void ExportVolcanismMap()
         {
-            // Below the zero threshold is all 0 and from the volcano threshold up all 100.
-            worldGenFileManager.CurrentParamSet.volcanismMap = ExportMap(volcanismMap,
-                new double[] { 0, volcanismMap.VolcZeroThreshold, volcanismMap.IgneousThreshold, volcanismMap.VolcanoThreshold, 1 },
-                new double[] { 0, 1, 67, 100, 100 });
+            worldGenFileManager.CurrentParamSet.volcanismMap = VolcanismInGameUnits(ShrinkToParamSet(volcanismMap));
         }
 
         void ExportSavageryMap()
         {
-            worldGenFileManager.CurrentParamSet.savageryMap = ExportMap(savageryMap,
-                new double[] { 0, savageryMap.BenignThreshold, savageryMap.SavageThreshold, 1 },
-                new double[] { 0, 33, 66, 100 });
+            worldGenFileManager.CurrentParamSet.savageryMap = SavageryInGameUnits(ShrinkToParamSet(savageryMap));
         }
 
-        /// <summary>
-        /// Shrinks a program map (values 0..1) to the current set's size and turns each tile into a
-        /// whole game value: the tiles between two thresholds fill the game band between the
-        /// matching edges linearly, rounded down, so a tile stays in its band. A threshold past
-        /// either end (-0.01 or 1.01) leaves its outer band empty.
-        /// </summary>
-        Map ExportMap(Map map, double[] thresholds, double[] bandEdges)
+        Map ShrinkToParamSet(Map map)
         {
-            Map small = Map.ShrinkMap(map, worldGenFileManager.CurrentParamSet.SizeX, worldGenFileManager.CurrentParamSet.SizeY);
-            return BiomeMap.ToGameUnits(small, thresholds, bandEdges);
+            return Map.ShrinkMap(map, worldGenFileManager.CurrentParamSet.SizeX, worldGenFileManager.CurrentParamSet.SizeY);
+        }
+
+        // Each field's map (values 0..1) in the game's whole values: the tiles between two of the
+        // program map's thresholds fill the game band between the matching edges linearly, rounded
+        // down, so a tile stays in its band. A threshold past either end (-0.01 or 1.01) leaves its
+        // outer band empty.
+        Map ElevationInGameUnits(Map map)
+        {
+            return BiomeMap.ToGameUnits(map,
+                new double[] { 0, finalElevationMap.SeaLevelThreshold, finalElevationMap.TreeLineThreshold, 1 },
+                new double[] { 0, 100, 300, 400 });
+        }
+
+        Map RainfallInGameUnits(Map map)
+        {
+            return BiomeMap.ToGameUnits(map,
+                new double[] { 0, rainfallMap.DesertThreshold, rainfallMap.GrassThreshold, rainfallMap.ForestThreshold, 1 },
+                new double[] { 0, 10, 20, 66, 100 });
+        }
+
+        Map DrainageInGameUnits(Map map)
+        {
+            return BiomeMap.ToGameUnits(map,
+                new double[] { 0, drainageMap.DuneThreshold, drainageMap.RockThreshold, drainageMap.HillsThreshold, 1 },
+                new double[] { 0, 33, 50, 66, 100 });
+        }
+
+        Map VolcanismInGameUnits(Map map)
+        {
+            // Below the zero threshold is all 0 and from the volcano threshold up all 100.
+            return BiomeMap.ToGameUnits(map,
+                new double[] { 0, volcanismMap.VolcZeroThreshold, volcanismMap.IgneousThreshold, volcanismMap.VolcanoThreshold, 1 },
+                new double[] { 0, 1, 67, 100, 100 });
+        }
+
+        Map SavageryInGameUnits(Map map)
+        {
+            return BiomeMap.ToGameUnits(map,
+                new double[] { 0, savageryMap.BenignThreshold, savageryMap.SavageThreshold, 1 },
+                new double[] { 0, 33, 66, 100 });
         }
 
 
@@ -1164,20 +1186,15 @@ namespace PerfectWorldDF
         {
             ParamSet ps = worldGenFileManager.CurrentParamSet;
             ClearBiomeLabels();
-            // Program thresholds land on the game's band edges (elevation 100/300 of 400, rainfall
-            // 10/20/66, drainage 33/50/66, savagery 33/66 of 100), as the export does.
-            Map elevation = GetBiomeSource(finalElevationMap.IsInitialized, finalElevationMap,
-                new double[] { 0, finalElevationMap.SeaLevelThreshold, finalElevationMap.TreeLineThreshold, 1 },
-                new double[] { 0, 100, 300, 400 }, ps.usingElevMap, ps.elevationMap, labelBiomePWElev, labelBiomeDFElev);
-            Map rainfall = GetBiomeSource(rainfallMap.IsInitialized, rainfallMap,
-                new double[] { 0, rainfallMap.DesertThreshold, rainfallMap.GrassThreshold, rainfallMap.ForestThreshold, 1 },
-                new double[] { 0, 10, 20, 66, 100 }, ps.usingRainMap, ps.rainfallMap, labelBiomePWRain, labelBiomeDFRain);
-            Map drainage = GetBiomeSource(drainageMap.IsInitialized, drainageMap,
-                new double[] { 0, drainageMap.DuneThreshold, drainageMap.RockThreshold, drainageMap.HillsThreshold, 1 },
-                new double[] { 0, 33, 50, 66, 100 }, ps.usingDrainMap, ps.drainageMap, labelBiomePWDrain, labelBiomeDFDrain);
-            Map savagery = GetBiomeSource(savageryMap.IsInitialized, savageryMap,
-                new double[] { 0, savageryMap.BenignThreshold, savageryMap.SavageThreshold, 1 },
-                new double[] { 0, 33, 66, 100 }, ps.usingSavMap, ps.savageryMap, labelBiomePWSav, labelBiomeDFSav);
+            // Program maps are taken in the game's units, as the export gives them.
+            Map elevation = GetBiomeSource(finalElevationMap.IsInitialized ? ElevationInGameUnits(finalElevationMap) : null,
+                ps.usingElevMap, ps.elevationMap, labelBiomePWElev, labelBiomeDFElev);
+            Map rainfall = GetBiomeSource(rainfallMap.IsInitialized ? RainfallInGameUnits(rainfallMap) : null,
+                ps.usingRainMap, ps.rainfallMap, labelBiomePWRain, labelBiomeDFRain);
+            Map drainage = GetBiomeSource(drainageMap.IsInitialized ? DrainageInGameUnits(drainageMap) : null,
+                ps.usingDrainMap, ps.drainageMap, labelBiomePWDrain, labelBiomeDFDrain);
+            Map savagery = GetBiomeSource(savageryMap.IsInitialized ? SavageryInGameUnits(savageryMap) : null,
+                ps.usingSavMap, ps.savageryMap, labelBiomePWSav, labelBiomeDFSav);
 
             if (elevation == null)
             {
@@ -1193,17 +1210,17 @@ namespace PerfectWorldDF
         }
 
         /// <summary>
-        /// Returns the field's map in the game's units, from the program's map when initialized, else
-        /// the pre-set map when the set uses one, else null, and marks the source's label.
+        /// Returns the field's map in the game's units: the program's map (null when it is not
+        /// initialized), else the pre-set map when the set uses one, else null, and marks the
+        /// source's label.
         /// </summary>
-        Map GetBiomeSource(bool pwInitialized, Map pwMap, double[] thresholds, double[] edges,
-            bool usingPreSet, Map preSet, Label pwLabel, Label dfLabel)
+        Map GetBiomeSource(Map pwMap, bool usingPreSet, Map preSet, Label pwLabel, Label dfLabel)
         {
             Map map;
             Label label;
-            if (pwInitialized)
+            if (pwMap != null)
             {
-                map = BiomeMap.ToGameUnits(pwMap, thresholds, edges);
+                map = pwMap;
                 label = pwLabel;
             }
             else if (usingPreSet)
