@@ -809,11 +809,11 @@ namespace PerfectWorldDF
 
         void ResetTrackBars()
         {
-            // Same truncation as the rain trackbars: 0.456 shows as 45.
-            int temp = (int)(finalElevationMap.SeaLevelPercent * 100);
+            // Same rounding as the rain trackbars: 0.456 shows as 46.
+            int temp = (int)Math.Round(finalElevationMap.SeaLevelPercent * 100);
             miniTrackbarSeaLevel.Value = temp;
             labelSeaLevel.Text = "%" + temp.ToString();
-            temp = (int)(finalElevationMap.TreeLinePercent * 100);
+            temp = (int)Math.Round(finalElevationMap.TreeLinePercent * 100);
             miniTrackbarTreeLine.Value = temp;
             labelTreeLine.Text = "%" + temp.ToString();
         }
@@ -1136,22 +1136,22 @@ namespace PerfectWorldDF
             string temp3;
             //desert
             temp1 = rainfallMap.DesertPercent;
-            // Fractions are shown as whole percents, truncated, so 0.456 gives 45. If the
-            // assignment raises ValueChanged, the handler above writes the truncated 0.45 back
+            // Fractions are shown as the nearest whole percents, so 0.456 gives 46. If the
+            // assignment raises ValueChanged, the handler above writes the rounded 0.46 back
             // into rainfallMap.
-            temp2 = (int)(temp1 * 100);
+            temp2 = (int)Math.Round(temp1 * 100);
             miniTrackbarDesert.Value = temp2;
             temp3 = "%" + temp2.ToString();
             labelDesert.Text = temp3;
             //grass
             temp1 = rainfallMap.GrassPercent;
-            temp2 = (int)(temp1 * 100);
+            temp2 = (int)Math.Round(temp1 * 100);
             miniTrackbarGrass.Value = temp2;
             temp3 = "%" + temp2.ToString();
             labelGrass.Text = temp3;
             //forest
             temp1 = rainfallMap.ForestPercent;
-            temp2 = (int)(temp1 * 100);
+            temp2 = (int)Math.Round(temp1 * 100);
             miniTrackbarForest.Value = temp2;
             temp3 = "%" + temp2.ToString();
             labelForest.Text = temp3;
@@ -1708,20 +1708,20 @@ namespace PerfectWorldDF
             string temp3;
             //dune
             temp1 = drainageMap.DunePercent;
-            // Same truncation as the rain trackbars: 0.456 shows as 45.
-            temp2 = (int)(temp1 * 100);
+            // Same rounding as the rain trackbars: 0.456 shows as 46.
+            temp2 = (int)Math.Round(temp1 * 100);
             miniTrackbarDune.Value = temp2;
             temp3 = "%" + temp2.ToString();
             labelDune.Text = temp3;
             //rocky
             temp1 = drainageMap.RockPercent;
-            temp2 = (int)(temp1 * 100);
+            temp2 = (int)Math.Round(temp1 * 100);
             miniTrackbarRocky.Value = temp2;
             temp3 = "%" + temp2.ToString();
             labelRocky.Text = temp3;
             //hills
             temp1 = drainageMap.HillsPercent;
-            temp2 = (int)(temp1 * 100);
+            temp2 = (int)Math.Round(temp1 * 100);
             miniTrackbarHills.Value = temp2;
             temp3 = "%" + temp2.ToString();
             labelHills.Text = temp3;
@@ -2075,13 +2075,13 @@ namespace PerfectWorldDF
 
         private void ResetVolcTrackbars()
         {
-            // Same truncation as the rain trackbars: 0.456 shows as 45. Each assignment that
+            // Same rounding as the rain trackbars: 0.456 shows as 46. Each assignment that
             // changes a value runs its handler, which keeps the order and recombines.
-            miniTrackbarVolcZero.Value = (int)(volcanismMap.VolcZeroPercent * 100);
+            miniTrackbarVolcZero.Value = (int)Math.Round(volcanismMap.VolcZeroPercent * 100);
             labelVolcZero.Text = "%" + miniTrackbarVolcZero.Value.ToString();
-            miniTrackbarVolcIg.Value = (int)(volcanismMap.IgneousPercent * 100);
+            miniTrackbarVolcIg.Value = (int)Math.Round(volcanismMap.IgneousPercent * 100);
             labelVolcIg.Text = "%" + miniTrackbarVolcIg.Value.ToString();
-            miniTrackbarVolcanoThresh.Value = (int)(volcanismMap.VolcanoPercent * 100);
+            miniTrackbarVolcanoThresh.Value = (int)Math.Round(volcanismMap.VolcanoPercent * 100);
             labelVolcanoThresh.Text = "%" + miniTrackbarVolcanoThresh.Value.ToString();
         }
         #endregion Volcanism Map
@@ -2423,10 +2423,10 @@ namespace PerfectWorldDF
 
         private void ResetSavTrackbars()
         {
-            // Same truncation as the rain trackbars: 0.456 shows as 45.
-            miniTrackbarSavBenign.Value = (int)(savageryMap.BenignPercent * 100);
+            // Same rounding as the rain trackbars: 0.456 shows as 46.
+            miniTrackbarSavBenign.Value = (int)Math.Round(savageryMap.BenignPercent * 100);
             labelSavBenign.Text = "%" + miniTrackbarSavBenign.Value.ToString();
-            miniTrackbarSavNeutral.Value = (int)(savageryMap.SavagePercent * 100);
+            miniTrackbarSavNeutral.Value = (int)Math.Round(savageryMap.SavagePercent * 100);
             labelSavNeutral.Text = "%" + miniTrackbarSavNeutral.Value.ToString();
         }
         #endregion Savagery Map

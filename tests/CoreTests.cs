@@ -188,7 +188,7 @@ namespace PerfectWorldDF.Tests
             Map map = new Map(10, 10);
             for (int i = 0; i < 100; i++)
                 map.SetMapData(i % 10, i / 10, i / 100.0);
-            Assert.Equal(0.25, map.FindThresholdFromPercent(0.25, false, false));
+            Assert.Equal(0.29, map.FindThresholdFromPercent(0.29, false, false));
             Assert.Equal(0.75, map.FindThresholdFromPercent(0.25, true, false));
             Assert.Equal(1.01, map.FindThresholdFromPercent(1.0, false, false));
             Assert.Equal(-0.01, map.FindThresholdFromPercent(0.0, false, false));
