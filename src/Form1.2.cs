@@ -465,6 +465,8 @@ namespace PerfectWorldDF
         private void tabElev_Enter(object sender, EventArgs e)
         {
             // Same menu sync as the other tabs, but this one does not recombine on entry.
+            // Each tab keeps its own zoom, so the brush is resized to this one.
+            this.brushSettings.SetBrushSize(finalElevationMap.ZoomFactor);
             if (!finalElevationMap.IsInitialized)
             {
                 this.undoToolStripMenuItem.Enabled = false;
@@ -488,8 +490,6 @@ namespace PerfectWorldDF
             {
                 this.redoToolStripMenuItem.Enabled = false;
             }
-            // Each tab keeps its own zoom, so the brush is resized to this one.
-            this.brushSettings.SetBrushSize(finalElevationMap.ZoomFactor);
         }
 
         private void tabElev_Leave(object sender, EventArgs e)
@@ -1226,6 +1226,7 @@ namespace PerfectWorldDF
             // The undo and redo items always follow the map of the visible tab. Each map has its
             // own EditManager, so history is kept per layer. Entry also recombines, redraws and
             // sizes the brush for this tab's zoom.
+            this.brushSettings.SetBrushSize(rainfallMap.ZoomFactor);
             if (!rainfallMap.IsInitialized)
             {
                 this.undoToolStripMenuItem.Enabled = false;
@@ -1251,7 +1252,6 @@ namespace PerfectWorldDF
             }
             rainfallMap.CombineMaps();
             rainfallMap.DrawRainfallMap(picBoxRainMap);
-            this.brushSettings.SetBrushSize(rainfallMap.ZoomFactor);
         }
 
         private void tabRain_Leave(object sender, EventArgs e)
@@ -1581,6 +1581,7 @@ namespace PerfectWorldDF
         #region Drainage Map In use
         private void tabDrain_Enter(object sender, EventArgs e)
         {
+            this.brushSettings.SetBrushSize(drainageMap.ZoomFactor);
             if (!drainageMap.IsInitialized)
             {
                 this.undoToolStripMenuItem.Enabled = false;
@@ -1606,7 +1607,6 @@ namespace PerfectWorldDF
             }
             drainageMap.CombineMaps();
             drainageMap.DrawDrainageMap(picBoxDrainMap);
-            this.brushSettings.SetBrushSize(drainageMap.ZoomFactor);
         }
 
         private void tabDrain_Leave(object sender, EventArgs e)
@@ -1769,6 +1769,7 @@ namespace PerfectWorldDF
 
         private void tabVolcanism_Enter(object sender, EventArgs e)
         {
+            this.brushSettings.SetBrushSize(volcanismMap.ZoomFactor);
             if (!volcanismMap.IsInitialized)
             {
                 this.undoToolStripMenuItem.Enabled = false;
@@ -1794,7 +1795,6 @@ namespace PerfectWorldDF
             }
             volcanismMap.CombineMaps();
             volcanismMap.DrawVolcanismMap(picBoxVolcMap);
-            this.brushSettings.SetBrushSize(volcanismMap.ZoomFactor);
         }
 
         private void tabVolcanism_Leave(object sender, EventArgs e)
@@ -2096,6 +2096,7 @@ namespace PerfectWorldDF
             // The centre point boxes reach the last tile of the current map.
             upDownSavHeartX.Maximum = savageryMap.Width - 1;
             upDownSavHeartY.Maximum = savageryMap.Height - 1;
+            this.brushSettings.SetBrushSize(savageryMap.ZoomFactor);
             if (!savageryMap.IsInitialized)
             {
                 this.undoToolStripMenuItem.Enabled = false;
@@ -2121,7 +2122,6 @@ namespace PerfectWorldDF
             }
             savageryMap.CombineMaps();
             savageryMap.DrawSavageryMap(picBoxSavMap);
-            this.brushSettings.SetBrushSize(savageryMap.ZoomFactor);
         }
 
         private void tabSavage_Leave(object sender, EventArgs e)
