@@ -104,9 +104,10 @@ namespace PerfectWorldDF
 
         /// <summary>
         /// Full rebuild of every tile from the parts that are initialized, normalised with saved
-        /// factors, kept strokes replayed, then the thresholds found from their percents.
+        /// factors, kept strokes replayed, then the thresholds found from their percents; or, where
+        /// the thresholds are kept, as after an undo, the percents found from them.
         /// </summary>
-        public void CombineMaps()
+        public void CombineMaps(bool keepThresholds = false)
         {
             for (int y = 0; y < height; y++)
             {
@@ -128,6 +129,11 @@ namespace PerfectWorldDF
             initialized = true;
 
             editMan.AppendAllEdits(this);
+            if (keepThresholds)
+            {
+                ResetPercents();
+                return;
+            }
 
             lowThreshold = FindThresholdFromPercent(lowPercent, false, false);
             midThreshold = FindThresholdFromPercent(midPercent, false, false);

@@ -232,9 +232,9 @@ namespace PerfectWorldDF
 
         /// <summary>
         /// Full rebuild of every tile, then the kept brush strokes, then the thresholds from the
-        /// percents.
+        /// percents; or, where the thresholds are kept, as after an undo, the percents from them.
         /// </summary>
-        public void CombineMaps()
+        public void CombineMaps(bool keepThresholds = false)
         {
             for (int y = 0; y < height; y++)
             {
@@ -249,6 +249,11 @@ namespace PerfectWorldDF
 
             // Get our edited default values
             editMan.AppendAllEdits(this);
+            if (keepThresholds)
+            {
+                ResetPercents();
+                return;
+            }
 
             seaLevelThreshold = FindThresholdFromPercent(seaLevelPercent, false, false);
             treeLineThreshold = FindThresholdFromPercent(treeLinePercent, false, false);

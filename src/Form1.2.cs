@@ -103,39 +103,46 @@ namespace PerfectWorldDF
         }
 
         /// <summary>
-        /// After an undo or redo: recombines the visible tab's map with its kept strokes, shows its
-        /// percents on the trackbars, redraws it and enables the menu items as the Enter handlers do.
+        /// After an undo or redo: as after a stroke, the visible tab's map keeps its thresholds, so
+        /// its tiles are rebuilt from the kept strokes and its percents found from them. They are
+        /// shown on the trackbars before the map is recombined and redrawn, and the menu items are
+        /// enabled as the Enter handlers do.
         /// </summary>
         void RecombineVisibleMap(EditManager editManager)
         {
             if (tabControl1.SelectedTab == tabElev)
             {
-                finalElevationMap.CombineMaps();
+                finalElevationMap.CombineMaps(true);
                 ResetTrackBars();
+                finalElevationMap.CombineMaps();
                 finalElevationMap.DrawFinalElevationMap(picBoxFinalElev);
             }
             else if (tabControl1.SelectedTab == tabRain)
             {
-                rainfallMap.CombineMaps();
+                rainfallMap.CombineMaps(true);
                 ResetRainTrackbars();
+                rainfallMap.CombineMaps();
                 rainfallMap.DrawRainfallMap(picBoxRainMap);
             }
             else if (tabControl1.SelectedTab == tabDrain)
             {
-                drainageMap.CombineMaps();
+                drainageMap.CombineMaps(true);
                 ResetDrainTrackbars();
+                drainageMap.CombineMaps();
                 drainageMap.DrawDrainageMap(picBoxDrainMap);
             }
             else if (tabControl1.SelectedTab == tabVolcanism)
             {
-                volcanismMap.CombineMaps();
+                volcanismMap.CombineMaps(true);
                 ResetVolcTrackbars();
+                volcanismMap.CombineMaps();
                 volcanismMap.DrawVolcanismMap(picBoxVolcMap);
             }
             else
             {
-                savageryMap.CombineMaps();
+                savageryMap.CombineMaps(true);
                 ResetSavTrackbars();
+                savageryMap.CombineMaps();
                 savageryMap.DrawSavageryMap(picBoxSavMap);
             }
             this.DocumentDirty = true;

@@ -167,9 +167,10 @@ namespace PerfectWorldDF
         /// <summary>
         /// Rebuilds every tile from the sources, normalizes, replays all stored edits, and only
         /// then derives the thresholds. Because the thresholds come last, the coverage percentages
-        /// apply to the edited values.
+        /// apply to the edited values. Where the thresholds are kept, as after an undo, the
+        /// percentages are found from them instead.
         /// </summary>
-        public void CombineMaps()
+        public void CombineMaps(bool keepThresholds = false)
         {
             for (int y = 0; y < height; ++y)
             {
@@ -189,6 +190,11 @@ namespace PerfectWorldDF
             initialized = true;
 
             editMan.AppendAllEdits(this);
+            if (keepThresholds)
+            {
+                ResetPercents();
+                return;
+            }
 
             //find thresholds from the coverage percentages
             benignThreshold = FindThresholdFromPercent(benignPercent, false, false);

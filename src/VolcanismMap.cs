@@ -207,9 +207,10 @@ namespace PerfectWorldDF
 
         /// <summary>
         /// Full rebuild of every tile. Parts that are not initialized are left out, so with neither
-        /// part every tile starts at 0 before normalising.
+        /// part every tile starts at 0 before normalising. Where the thresholds are kept, as after
+        /// an undo, the percents are found from them instead.
         /// </summary>
-        public void CombineMaps()
+        public void CombineMaps(bool keepThresholds = false)
         {
             // Sum Map
             for (int y = 0; y < height; y++)
@@ -239,6 +240,11 @@ namespace PerfectWorldDF
 
             // Get our edited default values
             editMan.AppendAllEdits(this);
+            if (keepThresholds)
+            {
+                ResetPercents();
+                return;
+            }
 
             // Default our thresholds
             volcZeroThreshold = FindThresholdFromPercent(volcZeroPercent, false, false);

@@ -97,14 +97,20 @@ namespace PerfectWorldDF.Tests
             {
                 FinalElevationMap map = GenerateTurbulence(form);
                 Map before = map.Copy();
+                // A large stroke that sinks land, so more of the map lies below sea level.
+                FormHelper.Get<NumericUpDown>(form, "upDownBrushEffect").Value = 0;
+                FormHelper.Get<ComboBox>(form, "comboBoxBrushWidth").SelectedIndex = 2;
                 FormHelper.Call(form, "picBoxFinalElev_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 100, 100, 0));
-                FormHelper.Call(form, "picBoxFinalElev_MouseMove", null, new MouseEventArgs(MouseButtons.Left, 0, 110, 100, 0));
-                FormHelper.Call(form, "picBoxFinalElev_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 110, 100, 0));
-                Assert.Equal(0.5, map.GetMapData(100, 100), 6);
+                for (int x = 110; x <= 200; x += 10)
+                    FormHelper.Call(form, "picBoxFinalElev_MouseMove", null, new MouseEventArgs(MouseButtons.Left, 0, x, 100, 0));
+                FormHelper.Call(form, "picBoxFinalElev_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 200, 100, 0));
+                Assert.Equal(0, map.GetMapData(100, 100), 6);
+                Assert.True(map.SeaLevelPercent > 0.25);
 
-                map.EditManager.Undo();
-                map.CombineMaps();
+                FormHelper.Get<TabControl>(form, "tabControl1").SelectedTab = FormHelper.Get<TabPage>(form, "tabElev");
+                FormHelper.Call(form, "undoToolStripMenuItem_Click", form, System.EventArgs.Empty);
                 Assert.Equal(0, Map.CompareMaps(before, map));
+                Assert.Equal(0.25, map.SeaLevelPercent);
             }
         }
 
