@@ -121,13 +121,15 @@ namespace PerfectWorldDF
                     // The air rides over the sea's surface, not its floor.
                     ground[line, i] = Math.Max(elevations.GetMapData(x, y), elevations.SeaLevelThreshold);
 
-                    // Air blows in from beyond the map moist and level with the ground. On the
-                    // map it comes from the line before, its moisture mixed with the air beside.
+                    // Air blows in from beyond the map, across the first line or past either end
+                    // of the line before, moist and level with the ground. On the map it comes
+                    // from the line before, its moisture mixed with the air beside. A point a
+                    // rounding error past an end, as with a wind along an axis, lies on the line.
                     double water = 1;
                     double upGround = ground[line, i];
-                    if (upLine >= 0 && upLine < lines)
+                    double up = i - drift;
+                    if (upLine >= 0 && upLine < lines && up > -1e-9 && up < length - 1 + 1e-9)
                     {
-                        double up = i - drift;
                         water = (Upwind(moisture, upLine, up - 1) + Upwind(moisture, upLine, up) + Upwind(moisture, upLine, up + 1)) / 3;
                         upGround = Upwind(ground, upLine, up);
                     }

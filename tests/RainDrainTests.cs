@@ -60,6 +60,16 @@ namespace PerfectWorldDF.Tests
                     Assert.True(Rain(rain, wind, -25, 0) > 2 * Rain(rain, wind, 25, 0));
                     Assert.True(Rain(rain, wind, 25, 60) > 2 * Rain(rain, wind, 25, 0));
                 }
+
+                // On level ground a diagonal wind brings full moisture in across both edges it crosses.
+                FillElevations(form, (x, y) => 0.5);
+                angleBox.Angle = 3 * Math.PI / 4;
+                FormHelper.Call(form, "buttonGenerateRain_Click", null, EventArgs.Empty);
+                for (int i = 0; i < 257; i += 32)
+                {
+                    Assert.Equal(1.0, rain.GetMapData(i, 0), 6);
+                    Assert.Equal(1.0, rain.GetMapData(0, i), 6);
+                }
             }
         }
 
