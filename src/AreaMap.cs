@@ -280,8 +280,9 @@ namespace PerfectWorldDF
             // Also, scan this line for new lines to check, propogate a new left and right bounds if we find matches.                                 
             for (posX = seg.xLeft + foundCount - skipValue; posX < rightBounds; posX++)
             {
-                // adjust for negative values if we are wrapping
-                if (posX < 0)
+                // Without wrapping, the scan starts no further left than column 0. With wrapping,
+                // ValidateX brings a negative column round to the right edge.
+                if (posX < 0 && !wrapX)
                     posX = 0;
 
                 // fix our position to make certain it is wrapped
@@ -353,9 +354,9 @@ namespace PerfectWorldDF
         private int ValidateY(int y)
         {
             int returnY;
-            if (wrapX)
+            if (wrapY)
             {
-                returnY = y % height;
+                returnY = ((y % height) + height) % height;
             }
             else
             {
@@ -373,7 +374,7 @@ namespace PerfectWorldDF
             int returnX;
             if (wrapX)
             {
-                returnX = x % width;
+                returnX = ((x % width) + width) % width;
             }
             else
             {

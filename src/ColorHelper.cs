@@ -140,8 +140,9 @@ namespace PerfectWorldDF
             }
 
             // Dividing by 1/6 spreads hue over six sectors: Hi is the sector index and f is the
-            // position within it. For example, hue 0.25 becomes 1.5, so Hi is 1 and f is 0.5.
-            hue /= (1.0 / 6);
+            // position within it. For example, hue 0.25 becomes 1.5, so Hi is 1 and f is 0.5. A hue
+            // of 1 is a full turn, so it is taken as 0.
+            hue = (hue % 1) / (1.0 / 6);
 
             Hi = (int)Math.Floor(hue);
             double f = hue - Hi;

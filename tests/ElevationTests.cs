@@ -91,6 +91,41 @@ namespace PerfectWorldDF.Tests
         }
 
         [Fact]
+        public void WrappedAreasJoinOnlyAcrossTheWrappedEdges()
+        {
+            // Water along the top and bottom rows, and a pond across the side edges of the two middle rows.
+            bool[,] water = new bool[6, 6];
+            for (int i = 0; i < 6; i++)
+            {
+                water[i, 0] = true;
+                water[i, 5] = true;
+            }
+            water[0, 2] = water[4, 2] = water[5, 2] = water[4, 3] = water[5, 3] = true;
+            AreaMap areaMap = new AreaMap(6, 6, false, false);
+            areaMap.WrapX = true;
+            areaMap.DefineAreas((x, y) => water[x, y]);
+            int[,] ids = areaMap.AreaMapData;
+            Assert.Equal(ids[0, 2], ids[5, 3]);
+            Assert.Equal(5, areaMap.GetAreaByID(ids[0, 2]).Size);
+            Assert.Equal(ids[0, 1], ids[0, 3]);
+            Assert.NotEqual(ids[0, 0], ids[0, 5]);
+
+            // The last area's hue is 1, the same red as hue 0.
+            using (PictureBox pBox = new PictureBox())
+            {
+                areaMap.DrawAreaMap(pBox, 0);
+                Point last = new Point(5, 5);
+                Assert.Equal(areaMap.AreaList.Count, ids[last.X, last.Y]);
+                Assert.Equal(Color.FromArgb(204, 40, 40).ToArgb(), ((Bitmap)pBox.Image).GetPixel(last.X, last.Y).ToArgb());
+            }
+
+            areaMap.WrapY = true;
+            areaMap.DefineAreas((x, y) => water[x, y]);
+            Assert.Equal(ids[0, 0], ids[3, 5]);
+            Assert.Equal(12, areaMap.GetAreaByID(ids[0, 0]).Size);
+        }
+
+        [Fact]
         public void StrokeUndoneGivesBackTheMapBeforeIt()
         {
             using (Form1 form = new Form1())
