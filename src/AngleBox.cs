@@ -100,7 +100,7 @@ namespace PerfectWorldDF
             int xInner = (Width / 2) - (side / 2) - 2;
             int yInner = (Height / 2) - (side / 2) - 2;
             Rectangle circle = new Rectangle(xInner, yInner, side, side);
-            e.Graphics.FillEllipse(new SolidBrush(SystemColors.Window), circle);
+            e.Graphics.FillEllipse(SystemBrushes.Window, circle);
             radius = side / 2;
             midpoint = new Point(Width / 2, Height / 2);
 
@@ -112,13 +112,13 @@ namespace PerfectWorldDF
                 xInner = (Width / 2) - ((side - 2) / 2) - 2;
                 yInner = (Height / 2) - ((side - 2) / 2) - 2;
                 circle = new Rectangle(xInner, yInner, side - 2, side - 2);
-                e.Graphics.DrawEllipse(new Pen(new SolidBrush(Color.DarkGray), 5), circle);
+                using (Pen ring = new Pen(Color.DarkGray, 5)) e.Graphics.DrawEllipse(ring, circle);
             }
 
             xInner = (Width / 2) - (side / 2) - 2;
             yInner = (Height / 2) - (side / 2) - 2;
             circle = new Rectangle(xInner, yInner, side, side);
-            e.Graphics.DrawEllipse(new Pen(new SolidBrush(ForeColor), 1), circle);
+            using (Pen outline = new Pen(ForeColor, 1)) e.Graphics.DrawEllipse(outline, circle);
 
 
             // side is reused here for the 5-pixel centre dot.
@@ -126,14 +126,14 @@ namespace PerfectWorldDF
             xInner = (Width / 2) - (side / 2);
             yInner = (Height / 2) - (side / 2);
             Rectangle midPointDot = new Rectangle(xInner, yInner, side, side);
-            e.Graphics.FillRectangle(new SolidBrush(ForeColor), midPointDot);
+            using (SolidBrush dot = new SolidBrush(ForeColor)) e.Graphics.FillRectangle(dot, midPointDot);
 
             ///line part of angle
             Vector compassUnit = Vector.GetUnitVectorFromAngle(angle);
             compassUnit.X *= (radius);
             compassUnit.Y *= (radius);
             Point end = new Point((int)compassUnit.X + midpoint.X, (int)compassUnit.Y + midpoint.Y);
-            e.Graphics.DrawLine(new Pen(new SolidBrush(ForeColor), 2), midpoint, end);
+            using (Pen line = new Pen(ForeColor, 2)) e.Graphics.DrawLine(line, midpoint, end);
 
 
             //make the arrow
@@ -147,13 +147,13 @@ namespace PerfectWorldDF
             compassUnit.X *= 10;
             compassUnit.Y *= 10;
             Point arrowEnd = new Point((int)compassUnit.X + arrowStart.X, (int)compassUnit.Y + arrowStart.Y);
-            e.Graphics.DrawLine(new Pen(new SolidBrush(ForeColor), 2), arrowStart, arrowEnd);
+            using (Pen arrow = new Pen(ForeColor, 2)) e.Graphics.DrawLine(arrow, arrowStart, arrowEnd);
 
             compassUnit = Vector.GetUnitVectorFromAngle(angle + (Math.PI * 1.2));
             compassUnit.X *= 10;
             compassUnit.Y *= 10;
             arrowEnd = new Point((int)compassUnit.X + arrowStart.X, (int)compassUnit.Y + arrowStart.Y);
-            e.Graphics.DrawLine(new Pen(new SolidBrush(ForeColor), 2), arrowStart, arrowEnd);
+            using (Pen arrow = new Pen(ForeColor, 2)) e.Graphics.DrawLine(arrow, arrowStart, arrowEnd);
         }
 
         /// <summary>
