@@ -164,7 +164,7 @@ namespace PerfectWorldDF
         {
             base.OnMouseMove(e);
             // Input counts only inside the drawn circle, where the cursor also turns into a hand.
-            if (Math.Sqrt(Math.Pow((double)(midpoint.X - e.Location.X), 2) + Math.Pow((double)(midpoint.Y - e.Location.Y), 2)) < radius)
+            if (Math.Sqrt(Math.Pow(midpoint.X - e.Location.X, 2) + Math.Pow(midpoint.Y - e.Location.Y, 2)) < radius)
             {
                 Cursor = Cursors.Hand;
 
@@ -190,7 +190,7 @@ namespace PerfectWorldDF
         {
             base.OnMouseDown(e);
 
-            if (Math.Sqrt(Math.Pow((double)(midpoint.X - e.Location.X), 2) + Math.Pow((double)(midpoint.Y - e.Location.Y), 2)) < radius)
+            if (Math.Sqrt(Math.Pow(midpoint.X - e.Location.X, 2) + Math.Pow(midpoint.Y - e.Location.Y, 2)) < radius)
             {
                 if (e.Button == MouseButtons.Left)
                 {

@@ -426,7 +426,7 @@ namespace PerfectWorldDF
             // finally draw the image to the control
             if (pBox.Image != null)
                 pBox.Image.Dispose();
-            pBox.Image = (Image)fBitmap.Bitmap;
+            pBox.Image = fBitmap.Bitmap;
         }
 
         /// <summary>

@@ -165,7 +165,7 @@ namespace PerfectWorldDF {
 						fileManager.CurrentParamSet.Tags[tagIndex].ArgumentList[
 							argIndex
 						].NumericValue!=
-						(decimal)fileManager.Tags[tagIndex].ArgumentList[
+						fileManager.Tags[tagIndex].ArgumentList[
 							argIndex
 						].ItemList[comboBox.SelectedIndex].Value
 					) {
@@ -179,7 +179,7 @@ namespace PerfectWorldDF {
 								fileManager.CurrentParamSet.Tags[
 									tagIndex
 								].ArgumentList[argIndex].NumericValue==
-								(decimal)fileManager.Tags[tagIndex].
+								fileManager.Tags[tagIndex].
 								ArgumentList[argIndex].ItemList[i].Value
 							) {
 								comboBox.SelectedIndex=i;
@@ -222,7 +222,7 @@ namespace PerfectWorldDF {
 		) {
 			fileManager.CurrentParamSet.Tags[tagIndex].
 				ArgumentList[argIndex].NumericValue=
-				(decimal)fileManager.Tags[tagIndex].
+				fileManager.Tags[tagIndex].
 				ArgumentList[argIndex].ItemList[comboBox.SelectedIndex].Value;
 		}
 

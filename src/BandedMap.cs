@@ -241,7 +241,7 @@ namespace PerfectWorldDF
 
             if (pBox.Image != null)
                 pBox.Image.Dispose();
-            pBox.Image = (Image)fbm.Bitmap;
+            pBox.Image = fbm.Bitmap;
         }
 
         // Draws the source map in greys.
@@ -268,7 +268,7 @@ namespace PerfectWorldDF
 
             if (pBox.Image != null)
                 pBox.Image.Dispose();
-            pBox.Image = (Image)fBitmap.Bitmap;
+            pBox.Image = fBitmap.Bitmap;
         }
 
         // Standard method to serialize state; ReadFromStream reads it back in this order.

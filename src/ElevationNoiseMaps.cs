@@ -243,7 +243,7 @@ namespace PerfectWorldDF
             // finally draw the image to the control
             if (pBox.Image != null)
                 pBox.Image.Dispose();
-            pBox.Image = (Image)fBitmap.Bitmap;
+            pBox.Image = fBitmap.Bitmap;
         }
 
         // Method to draw the noise map to the referenced picture box.  NOT gamma corrected.
@@ -281,7 +281,7 @@ namespace PerfectWorldDF
             // finally draw the image to the control
             if (pBox.Image != null)
                 pBox.Image.Dispose();
-            pBox.Image = (Image)fBitmap.Bitmap;
+            pBox.Image = fBitmap.Bitmap;
         }
 
         // Standard method to write state to file

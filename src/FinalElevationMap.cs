@@ -449,7 +449,7 @@ namespace PerfectWorldDF
             // finally draw the image to the control
             if (pBox.Image != null)
                 pBox.Image.Dispose();
-            pBox.Image = (Image)fbm.Bitmap;
+            pBox.Image = fbm.Bitmap;
         }
 
         /// <summary>

@@ -521,7 +521,7 @@ namespace PerfectWorldDF
                 y = e.Location.Y / finalElevationMap.ZoomFactor;
 
                 editManager.BeginEdit(this.brushSettings);
-                editManager.Edit(x, y, (Map)finalElevationMap);
+                editManager.Edit(x, y, finalElevationMap);
                 Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
                     (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
                 finalElevationMap.CombineEdit(area);
@@ -547,7 +547,7 @@ namespace PerfectWorldDF
             if (e.Button == MouseButtons.Left)
             {
                 EditManager editManager = finalElevationMap.EditManager;
-                editManager.Edit(x, y, (Map)finalElevationMap);
+                editManager.Edit(x, y, finalElevationMap);
                 Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
                     (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
                 finalElevationMap.CombineEdit(area);
@@ -791,7 +791,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarSeaLevel_ValueChanged(object sender, EventArgs e)
         {
-            finalElevationMap.SeaLevelPercent = ((double)miniTrackbarSeaLevel.Value) * .01;
+            finalElevationMap.SeaLevelPercent = miniTrackbarSeaLevel.Value * .01;
             labelSeaLevel.Text = "%" + miniTrackbarSeaLevel.Value.ToString();
             // Keeps sea level <= tree line; the tree line handler then recombines.
             if (finalElevationMap.SeaLevelPercent > finalElevationMap.TreeLinePercent)
@@ -804,7 +804,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarTreeLine_ValueChanged(object sender, EventArgs e)
         {
-            finalElevationMap.TreeLinePercent = ((double)miniTrackbarTreeLine.Value) * .01;
+            finalElevationMap.TreeLinePercent = miniTrackbarTreeLine.Value * .01;
             labelTreeLine.Text = "%" + miniTrackbarTreeLine.Value.ToString();
             if (finalElevationMap.TreeLinePercent < finalElevationMap.SeaLevelPercent)
             {
@@ -987,13 +987,13 @@ namespace PerfectWorldDF
             // Wraps the spin box value: a value below zero gets 360 added, so -5 becomes 355, and
             // exactly 360 becomes 0. Each assignment here raises ValueChanged again, so the later
             // pass sees the wrapped value.
-            if (upDownWindAngle.Value < (decimal).0)
+            if (upDownWindAngle.Value < 0)
             {
-                upDownWindAngle.Value += (decimal)360.0;
+                upDownWindAngle.Value += 360;
             }
-            if (upDownWindAngle.Value == (decimal)360.0)
+            if (upDownWindAngle.Value == 360)
             {
-                upDownWindAngle.Value = (decimal).0;
+                upDownWindAngle.Value = 0;
             }
             // Both controls update each other. Assigning upDownWindAngle.Value in
             // angleBox1_AngleChanged raises this handler again. This equality check ends that
@@ -1002,7 +1002,7 @@ namespace PerfectWorldDF
             {
                 return;
             }
-            angleBox1.AngleInDegrees = (double)(decimal)upDownWindAngle.Value;
+            angleBox1.AngleInDegrees = (double)upDownWindAngle.Value;
             this.buttonGenerateRain.BackColor = Color.OrangeRed;
         }
 
@@ -1042,7 +1042,7 @@ namespace PerfectWorldDF
         {
             // Weight only affects combining, so the noise is not regenerated. The feature size and
             // smoothness handlers below do regenerate it.
-            rainfallMap.NoiseWeight = (double)miniTrackbarRainNoiseWeight.Value;
+            rainfallMap.NoiseWeight = miniTrackbarRainNoiseWeight.Value;
             labelRainNoiseWeight.Text = "Weight = " + miniTrackbarRainNoiseWeight.Value.ToString();
             if (rainfallMap.NoiseMap.IsInitialized)
             {
@@ -1056,7 +1056,7 @@ namespace PerfectWorldDF
         {
             // The setting is stored even before the noise map exists, so the first generation uses
             // it.
-            rainfallMap.NoiseMap.FeatureSize = (int)miniTrackbarRainNoiseSize.Value;
+            rainfallMap.NoiseMap.FeatureSize = miniTrackbarRainNoiseSize.Value;
             labelRainNoiseSize.Text = "Feature Size = " + miniTrackbarRainNoiseSize.Value.ToString();
             if (rainfallMap.NoiseMap.IsInitialized)
             {
@@ -1070,7 +1070,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarRainNoiseSmoothness_ValueChanged(object sender, EventArgs e)
         {
-            rainfallMap.NoiseMap.Smoothness = (int)miniTrackbarRainNoiseSmoothness.Value;
+            rainfallMap.NoiseMap.Smoothness = miniTrackbarRainNoiseSmoothness.Value;
             labelRainNoiseSmoothness.Text = "Smoothness = " + miniTrackbarRainNoiseSmoothness.Value.ToString();
             if (rainfallMap.NoiseMap.IsInitialized)
             {
@@ -1121,7 +1121,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarShadowWeight_ValueChanged(object sender, EventArgs e)
         {
-            rainfallMap.ShadowWeight = (double)miniTrackbarShadowWeight.Value;
+            rainfallMap.ShadowWeight = miniTrackbarShadowWeight.Value;
             labelShadowWeight.Text = "" + miniTrackbarShadowWeight.Value.ToString();
             // Shadow weight recombines only once a rain shadow exists.
             if (rainfallMap.IsShadowInitialized)
@@ -1166,7 +1166,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarDesert_ValueChanged(object sender, EventArgs e)
         {
-            rainfallMap.DesertPercent = ((double)miniTrackbarDesert.Value) * .01;
+            rainfallMap.DesertPercent = miniTrackbarDesert.Value * .01;
             labelDesert.Text = "%" + miniTrackbarDesert.Value.ToString();
             // Keeps desert <= grass <= forest. The return skips the recombine here and leaves it
             // to the grass handler reached through the assignment above, which may push forest up
@@ -1187,7 +1187,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarGrass_ValueChanged(object sender, EventArgs e)
         {
-            rainfallMap.GrassPercent = ((double)miniTrackbarGrass.Value) * .01;
+            rainfallMap.GrassPercent = miniTrackbarGrass.Value * .01;
             labelGrass.Text = "%" + miniTrackbarGrass.Value.ToString();
             // Grass is held between desert and forest. Whichever neighbour it crosses is moved to
             // the same value, and that neighbour's handler does the recombine and redraw.
@@ -1211,7 +1211,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarForest_ValueChanged(object sender, EventArgs e)
         {
-            rainfallMap.ForestPercent = ((double)miniTrackbarForest.Value) * .01;
+            rainfallMap.ForestPercent = miniTrackbarForest.Value * .01;
             labelForest.Text = "%" + miniTrackbarForest.Value.ToString();
             // Lowering forest below grass pulls grass down, which may pull desert down too. The
             // recombine is left to the last handler in that chain.
@@ -1291,7 +1291,7 @@ namespace PerfectWorldDF
                 // BeginEdit takes the form's current brush settings. The rectangle below and every
                 // MouseMove read the radius back from editManager.BrushSettings.
                 editManager.BeginEdit(this.brushSettings);
-                editManager.Edit(x, y, (Map)rainfallMap);
+                editManager.Edit(x, y, rainfallMap);
                 // The rectangle is the brush footprint centred on the cell: radius 2 gives origin
                 // (x-2, y-2) and a side of 5. Near the map edge it extends past the map and is
                 // passed to CombineEdit and DrawEdit as is.
@@ -1323,7 +1323,7 @@ namespace PerfectWorldDF
             {
                 
                     EditManager editManager = rainfallMap.EditManager;
-                    editManager.Edit(x, y, (Map)rainfallMap);
+                    editManager.Edit(x, y, rainfallMap);
                     Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
                         (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
                     rainfallMap.CombineEdit(area);
@@ -1433,7 +1433,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarDrainNoiseWeight_ValueChanged(object sender, EventArgs e)
         {
-            drainageMap.NoiseWeight = (double)miniTrackbarDrainNoiseWeight.Value;
+            drainageMap.NoiseWeight = miniTrackbarDrainNoiseWeight.Value;
             labelDrainNoiseWeight.Text = "Weight = " + miniTrackbarDrainNoiseWeight.Value.ToString();
             if (drainageMap.NoiseMap.IsInitialized)
             {
@@ -1445,7 +1445,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarDrainNoiseSize_ValueChanged(object sender, EventArgs e)
         {
-            drainageMap.NoiseMap.FeatureSize = (int)miniTrackbarDrainNoiseSize.Value;
+            drainageMap.NoiseMap.FeatureSize = miniTrackbarDrainNoiseSize.Value;
             labelDrainNoiseSize.Text = "Feature Size = " + miniTrackbarDrainNoiseSize.Value.ToString();
             if (drainageMap.NoiseMap.IsInitialized)
             {
@@ -1459,7 +1459,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarDrainNoiseSmoothness_ValueChanged(object sender, EventArgs e)
         {
-            drainageMap.NoiseMap.Smoothness = (int)miniTrackbarDrainNoiseSmoothness.Value;
+            drainageMap.NoiseMap.Smoothness = miniTrackbarDrainNoiseSmoothness.Value;
             labelDrainNoiseSmoothness.Text = "Smoothness = " + miniTrackbarDrainNoiseSmoothness.Value.ToString();
             if (drainageMap.NoiseMap.IsInitialized)
             {
@@ -1495,7 +1495,7 @@ namespace PerfectWorldDF
         }
         private void miniTrackbarDune_ValueChanged(object sender, EventArgs e)
         {
-            drainageMap.DunePercent = ((double)miniTrackbarDune.Value) * .01;
+            drainageMap.DunePercent = miniTrackbarDune.Value * .01;
             labelDune.Text = "%" + miniTrackbarDune.Value.ToString();
             // Keeps dune <= rock <= hills. Crossing rock moves the rocky trackbar, and its handler
             // does the recombine and redraw.
@@ -1514,7 +1514,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarRocky_ValueChanged(object sender, EventArgs e)
         {
-            drainageMap.RockPercent = ((double)miniTrackbarRocky.Value) * .01;
+            drainageMap.RockPercent = miniTrackbarRocky.Value * .01;
             labelRocky.Text = "%" + miniTrackbarRocky.Value.ToString();
             // Rock is held between dune and hills. Hills is checked first; the neighbour that is
             // crossed is moved to the same value and its handler recombines.
@@ -1538,7 +1538,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarHills_ValueChanged(object sender, EventArgs e)
         {
-            drainageMap.HillsPercent = ((double)miniTrackbarHills.Value) * .01;
+            drainageMap.HillsPercent = miniTrackbarHills.Value * .01;
             labelHills.Text = "%" + miniTrackbarHills.Value.ToString();
             // Lowering hills below rock pulls rock down, which may pull dune down in turn.
             if (drainageMap.HillsPercent < drainageMap.RockPercent)
@@ -1637,7 +1637,7 @@ namespace PerfectWorldDF
                 y = e.Location.Y / drainageMap.ZoomFactor;
 
                 editManager.BeginEdit(this.brushSettings);
-                editManager.Edit(x, y, (Map)drainageMap);
+                editManager.Edit(x, y, drainageMap);
                 Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
                     (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
                 drainageMap.CombineEdit(area);
@@ -1663,7 +1663,7 @@ namespace PerfectWorldDF
             if (e.Button == MouseButtons.Left)
             {
                 EditManager editManager = drainageMap.EditManager;
-                editManager.Edit(x, y, (Map)drainageMap);
+                editManager.Edit(x, y, drainageMap);
                 Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
                     (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
                 drainageMap.CombineEdit(area);
@@ -1696,7 +1696,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarStdDevWeight_ValueChanged(object sender, EventArgs e)
         {
-            drainageMap.StdDevWeight = (double)miniTrackbarStdDevWeight.Value;
+            drainageMap.StdDevWeight = miniTrackbarStdDevWeight.Value;
             labelStdDevWeight.Text = "" + miniTrackbarStdDevWeight.Value.ToString();
             // The std-dev weight recombines only once a std-dev map exists.
             if (drainageMap.IsStdDevInitialized)
@@ -1844,7 +1844,7 @@ namespace PerfectWorldDF
         }
         private void miniTrackbarVolcZero_ValueChanged(object sender, EventArgs e)
         {
-            volcanismMap.VolcZeroPercent = ((double)miniTrackbarVolcZero.Value) * .01;
+            volcanismMap.VolcZeroPercent = miniTrackbarVolcZero.Value * .01;
             labelVolcZero.Text = "%" + miniTrackbarVolcZero.Value.ToString();
             // Keeps VolcZeroPercent <= IgneousPercent by moving the igneous trackbar, whose
             // handler is left to recombine.
@@ -1863,7 +1863,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarVolcIg_ValueChanged(object sender, EventArgs e)
         {
-            volcanismMap.IgneousPercent = ((double)miniTrackbarVolcIg.Value) * .01;
+            volcanismMap.IgneousPercent = miniTrackbarVolcIg.Value * .01;
             labelVolcIg.Text = "%" + miniTrackbarVolcIg.Value.ToString();
             // Igneous is held between zero volcanism and volcano. The neighbour it crosses is
             // moved to the same value, and that neighbour's handler recombines.
@@ -1887,7 +1887,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarVolcanoThresh_ValueChanged(object sender, EventArgs e)
         {
-            volcanismMap.VolcanoPercent = ((double)miniTrackbarVolcanoThresh.Value) * .01;
+            volcanismMap.VolcanoPercent = miniTrackbarVolcanoThresh.Value * .01;
             labelVolcanoThresh.Text = "%" + miniTrackbarVolcanoThresh.Value.ToString();
             // Lowering volcano below igneous pulls igneous down, which may pull zero down too.
             if (volcanismMap.VolcanoPercent < volcanismMap.IgneousPercent)
@@ -1918,7 +1918,7 @@ namespace PerfectWorldDF
         {
             // The cusp levels are elevations in hundredths, so 25 folds ground below 0.25. As with
             // the noise settings, an existing cusp map is generated again with the new level.
-            volcanismMap.CuspLowLevel = ((double)miniTrackbarVolcLowCusp.Value) * .01;
+            volcanismMap.CuspLowLevel = miniTrackbarVolcLowCusp.Value * .01;
             labelVolcLowCusp.Text = miniTrackbarVolcLowCusp.Value.ToString();
             if (volcanismMap.IsCuspInitialized)
             {
@@ -1932,7 +1932,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarVolcHighCusp_ValueChanged(object sender, EventArgs e)
         {
-            volcanismMap.CuspHighLevel = ((double)miniTrackbarVolcHighCusp.Value) * .01;
+            volcanismMap.CuspHighLevel = miniTrackbarVolcHighCusp.Value * .01;
             labelVolcHighCusp.Text = miniTrackbarVolcHighCusp.Value.ToString();
             if (volcanismMap.IsCuspInitialized)
             {
@@ -1971,7 +1971,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarVolcNoiseSize_ValueChanged(object sender, EventArgs e)
         {
-            volcanismMap.NoiseMap.FeatureSize = (int)miniTrackbarVolcNoiseSize.Value;
+            volcanismMap.NoiseMap.FeatureSize = miniTrackbarVolcNoiseSize.Value;
             labelVolcNoiseSize.Text = "Feature Size = " + miniTrackbarVolcNoiseSize.Value.ToString();
             if (volcanismMap.NoiseMap.IsInitialized)
             {
@@ -1985,7 +1985,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarVolcNoiseSmoothness_ValueChanged(object sender, EventArgs e)
         {
-            volcanismMap.NoiseMap.Smoothness = (int)miniTrackbarVolcNoiseSmoothness.Value;
+            volcanismMap.NoiseMap.Smoothness = miniTrackbarVolcNoiseSmoothness.Value;
             labelVolcNoiseSmoothness.Text = "Smoothness = " + miniTrackbarVolcNoiseSmoothness.Value.ToString();
             if (volcanismMap.NoiseMap.IsInitialized)
             {
@@ -2023,7 +2023,7 @@ namespace PerfectWorldDF
                 y = e.Location.Y / volcanismMap.ZoomFactor;
 
                 editManager.BeginEdit(this.brushSettings);
-                editManager.Edit(x, y, (Map)volcanismMap);
+                editManager.Edit(x, y, volcanismMap);
                 Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
                     (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
                 volcanismMap.CombineEdit(area);
@@ -2049,7 +2049,7 @@ namespace PerfectWorldDF
             if (e.Button == MouseButtons.Left)
             {
                 EditManager editManager = volcanismMap.EditManager;
-                editManager.Edit(x, y, (Map)volcanismMap);
+                editManager.Edit(x, y, volcanismMap);
                 Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
                     (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
                 volcanismMap.CombineEdit(area);
@@ -2235,7 +2235,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarSavNoiseSize_ValueChanged(object sender, EventArgs e)
         {
-            savageryMap.NoiseMap.FeatureSize = (int)miniTrackbarSavNoiseSize.Value;
+            savageryMap.NoiseMap.FeatureSize = miniTrackbarSavNoiseSize.Value;
             labelSavNoiseSize.Text = "Feature Size = " + miniTrackbarSavNoiseSize.Value.ToString();
             if (savageryMap.NoiseMap.IsInitialized)
             {
@@ -2249,7 +2249,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarSavNoiseSmoothness_ValueChanged(object sender, EventArgs e)
         {
-            savageryMap.NoiseMap.Smoothness = (int)miniTrackbarSavNoiseSmoothness.Value;
+            savageryMap.NoiseMap.Smoothness = miniTrackbarSavNoiseSmoothness.Value;
             labelSavNoiseSmoothness.Text = "Smoothness = " + miniTrackbarSavNoiseSmoothness.Value.ToString();
             if (savageryMap.NoiseMap.IsInitialized)
             {
@@ -2307,7 +2307,7 @@ namespace PerfectWorldDF
 
         private void miniTrackbarSavBenign_ValueChanged(object sender, EventArgs e)
         {
-            savageryMap.BenignPercent = ((double)miniTrackbarSavBenign.Value) * .01;
+            savageryMap.BenignPercent = miniTrackbarSavBenign.Value * .01;
             labelSavBenign.Text = "%" + miniTrackbarSavBenign.Value.ToString();
             // Keeps benign <= neutral; the neutral handler recombines after a crossing.
             if (savageryMap.BenignPercent > savageryMap.SavagePercent)
@@ -2326,7 +2326,7 @@ namespace PerfectWorldDF
         private void miniTrackbarSavNeutral_ValueChanged(object sender, EventArgs e)
         {
             // The neutral trackbar sets the savage threshold: tiles above it are savage.
-            savageryMap.SavagePercent = ((double)miniTrackbarSavNeutral.Value) * .01;
+            savageryMap.SavagePercent = miniTrackbarSavNeutral.Value * .01;
             labelSavNeutral.Text = "%" + miniTrackbarSavNeutral.Value.ToString();
             if (savageryMap.SavagePercent < savageryMap.BenignPercent)
             {
@@ -2365,7 +2365,7 @@ namespace PerfectWorldDF
                 y = e.Location.Y / savageryMap.ZoomFactor;
 
                 editManager.BeginEdit(this.brushSettings);
-                editManager.Edit(x, y, (Map)savageryMap);
+                editManager.Edit(x, y, savageryMap);
                 Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
                     (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
                 savageryMap.CombineEdit(area);
@@ -2391,7 +2391,7 @@ namespace PerfectWorldDF
             if (e.Button == MouseButtons.Left)
             {
                 EditManager editManager = savageryMap.EditManager;
-                editManager.Edit(x, y, (Map)savageryMap);
+                editManager.Edit(x, y, savageryMap);
                 Rectangle area = new Rectangle((x - editManager.BrushSettings.Radius), (y - editManager.BrushSettings.Radius),
                     (2 * editManager.BrushSettings.Radius) + 1, (2 * editManager.BrushSettings.Radius) + 1);
                 savageryMap.CombineEdit(area);

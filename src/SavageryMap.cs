@@ -273,7 +273,7 @@ namespace PerfectWorldDF
                             val = (double)x / (width - 1);
                             break;
                         case SavageryGradients.WildWest:
-                            val = (double)((width - 1.0) - x) / (width - 1);
+                            val = ((width - 1.0) - x) / (width - 1);
                             break;
                         case SavageryGradients.HeartOfSavagery:
                             double dist = CalculateDistance(heartLocation.X, heartLocation.Y, x, y);

@@ -452,7 +452,7 @@ namespace PerfectWorldDF
             // finally draw the image to the control
             if (pBox.Image != null)
                 pBox.Image.Dispose();
-            pBox.Image = (Image)fbm.Bitmap;
+            pBox.Image = fbm.Bitmap;
         }
 
         public void DrawCuspMap(PictureBox pBox)
@@ -493,7 +493,7 @@ namespace PerfectWorldDF
             // finally draw the image to the control
             if (pBox.Image != null)
                 pBox.Image.Dispose();
-            pBox.Image = (Image)fBitmap.Bitmap;
+            pBox.Image = fBitmap.Bitmap;
         }
 
         // Standard method to serialize state
