@@ -224,21 +224,21 @@ namespace PerfectWorldDF
         {
             // Each press steps the angle by π/50 (3.6°), so 100 presses make a full turn. Keys
             // handled here are not passed to the base class.
-            bool prev = false;
+            bool handled = false;
             if (e.KeyCode == Keys.Right || e.KeyCode == Keys.NumPad6 || e.KeyCode == Keys.Up || e.KeyCode == Keys.NumPad8)
             {
                 Angle += (Math.PI / 50);
-                prev = true;
+                handled = true;
                 Invalidate();
             }
             if (e.KeyCode == Keys.Left || e.KeyCode == Keys.NumPad4 || e.KeyCode == Keys.Down || e.KeyCode == Keys.NumPad2)
             {
                 Angle -= (Math.PI / 50);
-                prev = true;
+                handled = true;
                 Invalidate();
             }
 
-            if (prev == false)
+            if (handled == false)
                 base.OnKeyDown(e);
         }
 

@@ -406,9 +406,9 @@ namespace PerfectWorldDF
                     // only one area, stays black.
                     if (areaID > 0 && areaList.Count > 1)
                     {
-                        double sat = ColorHelper.GetNormalizedValue(areaID, 1, areaList.Count);
+                        double hue = ColorHelper.GetNormalizedValue(areaID, 1, areaList.Count);
                         double brightness = .8;
-                        tileColor = ColorHelper.GetHueColorFromValue(sat, brightness);
+                        tileColor = ColorHelper.GetHueColorFromValue(hue, brightness);
                     }
                     // draw the tile on the bitmap
                     for (int j = (y * zoomFactor); j < ((y * zoomFactor) + zoomFactor); j++)

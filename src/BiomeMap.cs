@@ -171,10 +171,10 @@ namespace PerfectWorldDF
             CellHeight = Math.Max(1, glyphHeight / div);
 
             // The pixels of each biome's cell in each savagery band are worked out once.
-            Color[,][] cells = new Color[names.Length, 3][];
+            Color[,][] cells = new Color[names.Length, savageryNames.Length][];
             for (int b = 0; b < names.Length; b++)
             {
-                for (int s = 0; s < 3; s++)
+                for (int s = 0; s < savageryNames.Length; s++)
                 {
                     Color tint = ColorHelper.GetColorFromValue(savageryMix[s], colors[b], savageryColors[s]);
                     Color[] cell = new Color[CellWidth * CellHeight];
