@@ -30,13 +30,12 @@ namespace PerfectWorldDF {
 		public Color Color
 		{
 			set {
-				Color c=value;
 				if(checkBox!=null) {
-					checkBox.BackColor=c;
+					checkBox.BackColor=value;
 				} else if(comboBox!=null) {
-					comboBox.BackColor=c;
+					comboBox.BackColor=value;
 				} else if(upDown!=null) {
-					upDown.BackColor=c;
+					upDown.BackColor=value;
 				}
 			}
 		}

@@ -55,18 +55,17 @@ namespace PerfectWorldDF
 
         public int TurbulanceFeatureSize
         {
-            set {int val = value;
+            set {
                 // Quadratic in the slider value, so low settings give finer control. For example,
                 // 18 gives 0.00001 + 324 * 0.000032 = 0.010378.
-                turbInitFrequency = turbScaleMin + ((double)val * val * trackbarTurbScale);
+                turbInitFrequency = turbScaleMin + ((double)value * value * trackbarTurbScale);
             }
         }
 
         public int NoiseFeatureSize
         {
             set {
-                int val = value;
-                noiseInitFrequency = noiseScaleMin + ((double)val * val * trackbarNoiseScale);
+                noiseInitFrequency = noiseScaleMin + ((double)value * value * trackbarNoiseScale);
             }
         }
 
@@ -74,9 +73,8 @@ namespace PerfectWorldDF
         {
             set
             {
-                int val = value;
                 // Slider value times 0.01, so 30 becomes an amplitude change of 0.3.
-                turbAmpChange = val * ampScale;
+                turbAmpChange = value * ampScale;
             }
         }
 
@@ -84,8 +82,7 @@ namespace PerfectWorldDF
         {
             set
             {
-                int val = value;
-                noiseAmpChange = val * ampScale;
+                noiseAmpChange = value * ampScale;
             }
         }
 

@@ -817,12 +817,12 @@ namespace PerfectWorldDF
         void ResetTrackBars()
         {
             // Same rounding as the rain trackbars: 0.456 shows as 46.
-            int temp = (int)Math.Round(finalElevationMap.SeaLevelPercent * 100);
-            miniTrackbarSeaLevel.Value = temp;
-            labelSeaLevel.Text = "%" + temp.ToString();
-            temp = (int)Math.Round(finalElevationMap.TreeLinePercent * 100);
-            miniTrackbarTreeLine.Value = temp;
-            labelTreeLine.Text = "%" + temp.ToString();
+            int percent = (int)Math.Round(finalElevationMap.SeaLevelPercent * 100);
+            miniTrackbarSeaLevel.Value = percent;
+            labelSeaLevel.Text = "%" + percent.ToString();
+            percent = (int)Math.Round(finalElevationMap.TreeLinePercent * 100);
+            miniTrackbarTreeLine.Value = percent;
+            labelTreeLine.Text = "%" + percent.ToString();
         }
 
         private void upDownLakeSize_ValueChanged(object sender, EventArgs e)
@@ -866,26 +866,26 @@ namespace PerfectWorldDF
 
         private void upDownGreyscaleFilterSize_ValueChanged(object sender, EventArgs e)
         {
-            int tempint = (int)upDownGreyscaleFilterSize.Value;
+            int filterSize = (int)upDownGreyscaleFilterSize.Value;
             // Kept odd as the drainage filter size is: an even entry moves one more step in the
             // direction of the change, and the reassignment stores the odd value.
-            if (tempint % 2 == 0)
+            if (filterSize % 2 == 0)
             {
-                if (finalElevationMap.FilterSize > tempint)
+                if (finalElevationMap.FilterSize > filterSize)
                 {
-                    tempint -= 1;
+                    filterSize -= 1;
                 }
                 else
                 {
-                    tempint += 1;
+                    filterSize += 1;
                 }
-                upDownGreyscaleFilterSize.Value = tempint;
+                upDownGreyscaleFilterSize.Value = filterSize;
                 return;
             }
-            finalElevationMap.FilterSize = tempint;
+            finalElevationMap.FilterSize = filterSize;
             // The preview square stays centred on the Designer's 15-pixel square beside the label.
-            panelGreyscaleFilterSize.Top = labelGreyscaleFilterSize.Top + 7 - (tempint / 2);
-            panelGreyscaleFilterSize.Size = new Size(tempint, tempint);
+            panelGreyscaleFilterSize.Top = labelGreyscaleFilterSize.Top + 7 - (filterSize / 2);
+            panelGreyscaleFilterSize.Size = new Size(filterSize, filterSize);
         }
 
         private void buttonApplyGreyscaleFilter_Click(object sender, EventArgs e)
@@ -1138,30 +1138,22 @@ namespace PerfectWorldDF
         #region RainMap In use
         private void ResetRainTrackbars()
         {
-            double temp1;
-            int temp2;
-            string temp3;
+            int percent;
             //desert
-            temp1 = rainfallMap.DesertPercent;
             // Fractions are shown as the nearest whole percents, so 0.456 gives 46. If the
             // assignment raises ValueChanged, the handler above writes the rounded 0.46 back
             // into rainfallMap.
-            temp2 = (int)Math.Round(temp1 * 100);
-            miniTrackbarDesert.Value = temp2;
-            temp3 = "%" + temp2.ToString();
-            labelDesert.Text = temp3;
+            percent = (int)Math.Round(rainfallMap.DesertPercent * 100);
+            miniTrackbarDesert.Value = percent;
+            labelDesert.Text = "%" + percent.ToString();
             //grass
-            temp1 = rainfallMap.GrassPercent;
-            temp2 = (int)Math.Round(temp1 * 100);
-            miniTrackbarGrass.Value = temp2;
-            temp3 = "%" + temp2.ToString();
-            labelGrass.Text = temp3;
+            percent = (int)Math.Round(rainfallMap.GrassPercent * 100);
+            miniTrackbarGrass.Value = percent;
+            labelGrass.Text = "%" + percent.ToString();
             //forest
-            temp1 = rainfallMap.ForestPercent;
-            temp2 = (int)Math.Round(temp1 * 100);
-            miniTrackbarForest.Value = temp2;
-            temp3 = "%" + temp2.ToString();
-            labelForest.Text = temp3;
+            percent = (int)Math.Round(rainfallMap.ForestPercent * 100);
+            miniTrackbarForest.Value = percent;
+            labelForest.Text = "%" + percent.ToString();
         }
 
         private void miniTrackbarDesert_ValueChanged(object sender, EventArgs e)
@@ -1330,10 +1322,9 @@ namespace PerfectWorldDF
                     rainfallMap.DrawEdit(area);
                     picBoxRainMap.Invalidate();
             }
-            double height = rainfallMap.GetMapData(x, y);
             // The readout shows the cell coordinates and stored value whether or not a stroke is
             // in progress.
-            toolStripStatusLabel1.Text = "(" + x.ToString() + "," + y.ToString() + ")     Value = " + height.ToString();
+            toolStripStatusLabel1.Text = "(" + x.ToString() + "," + y.ToString() + ")     Value = " + rainfallMap.GetMapData(x, y).ToString();
         }
 
         private void picBoxRainMap_MouseUp(object sender, MouseEventArgs e)
@@ -1556,29 +1547,29 @@ namespace PerfectWorldDF
 
         private void upDownDrainFilterSize_ValueChanged(object sender, EventArgs e)
         {
-            int tempint = (int)upDownDrainFilterSize.Value;
+            int filterSize = (int)upDownDrainFilterSize.Value;
             // Filter size is kept odd. An even entry moves one more step in the direction of the
             // change, compared against the previous FilterSize. From 5, entering 6 gives 7; from
             // 7, entering 6 gives 5. The reassignment raises this handler again with the odd
             // value, which is the pass that stores it.
-            if (tempint % 2 == 0) //make it odd
+            if (filterSize % 2 == 0) //make it odd
             {
                 if (drainageMap.FilterSize > (int)upDownDrainFilterSize.Value)
                 {
-                    tempint -= 1;
+                    filterSize -= 1;
                 }
                 else
                 {
-                    tempint += 1;
+                    filterSize += 1;
                 }
-                upDownDrainFilterSize.Value = tempint;
+                upDownDrainFilterSize.Value = filterSize;
                 return;
             }
             drainageMap.FilterSize = (int)upDownDrainFilterSize.Value;
-            // The preview square is tempint pixels wide. Its Top moves up by half the size to keep
+            // The preview square is filterSize pixels wide. Its Top moves up by half the size to keep
             // it centred beside the spin box, so size 9 gives Top + 5 - 4.
-            panelDrainFilterSize.Top = upDownDrainFilterSize.Top + 5 - (tempint / 2);
-            panelDrainFilterSize.Size = new Size(tempint, tempint);
+            panelDrainFilterSize.Top = upDownDrainFilterSize.Top + 5 - (filterSize / 2);
+            panelDrainFilterSize.Size = new Size(filterSize, filterSize);
             // Marks the std-dev map as out of date until buttonGenerateDrain is clicked, which
             // restores the normal colour.
             buttonGenerateDrain.BackColor = System.Drawing.Color.OrangeRed;
@@ -1670,8 +1661,7 @@ namespace PerfectWorldDF
                 drainageMap.DrawEdit(area);
                 picBoxDrainMap.Invalidate();
             }
-            double height = drainageMap.GetMapData(x, y);
-            toolStripStatusLabel1.Text = "(" + x.ToString() + "," + y.ToString() + ")     Value = " + height.ToString();
+            toolStripStatusLabel1.Text = "(" + x.ToString() + "," + y.ToString() + ")     Value = " + drainageMap.GetMapData(x, y).ToString();
         }
 
         private void picBoxDrainMap_MouseUp(object sender, MouseEventArgs e)
@@ -1710,28 +1700,20 @@ namespace PerfectWorldDF
         #region DranMap InUse
         private void ResetDrainTrackbars()
         {
-            double temp1;
-            int temp2;
-            string temp3;
+            int percent;
             //dune
-            temp1 = drainageMap.DunePercent;
             // Same rounding as the rain trackbars: 0.456 shows as 46.
-            temp2 = (int)Math.Round(temp1 * 100);
-            miniTrackbarDune.Value = temp2;
-            temp3 = "%" + temp2.ToString();
-            labelDune.Text = temp3;
+            percent = (int)Math.Round(drainageMap.DunePercent * 100);
+            miniTrackbarDune.Value = percent;
+            labelDune.Text = "%" + percent.ToString();
             //rocky
-            temp1 = drainageMap.RockPercent;
-            temp2 = (int)Math.Round(temp1 * 100);
-            miniTrackbarRocky.Value = temp2;
-            temp3 = "%" + temp2.ToString();
-            labelRocky.Text = temp3;
+            percent = (int)Math.Round(drainageMap.RockPercent * 100);
+            miniTrackbarRocky.Value = percent;
+            labelRocky.Text = "%" + percent.ToString();
             //hills
-            temp1 = drainageMap.HillsPercent;
-            temp2 = (int)Math.Round(temp1 * 100);
-            miniTrackbarHills.Value = temp2;
-            temp3 = "%" + temp2.ToString();
-            labelHills.Text = temp3;
+            percent = (int)Math.Round(drainageMap.HillsPercent * 100);
+            miniTrackbarHills.Value = percent;
+            labelHills.Text = "%" + percent.ToString();
         }
         #endregion DraingMap InUse
         #endregion Drainage Map
@@ -2056,8 +2038,7 @@ namespace PerfectWorldDF
                 volcanismMap.DrawEdit(area);
                 picBoxVolcMap.Invalidate();
             }
-            double height = volcanismMap.GetMapData(x, y);
-            toolStripStatusLabel1.Text = "(" + x.ToString() + "," + y.ToString() + ")     Value = " + height.ToString();
+            toolStripStatusLabel1.Text = "(" + x.ToString() + "," + y.ToString() + ")     Value = " + volcanismMap.GetMapData(x, y).ToString();
         }
 
         private void picBoxVolcMap_MouseUp(object sender, MouseEventArgs e)
@@ -2398,8 +2379,7 @@ namespace PerfectWorldDF
                 savageryMap.DrawEdit(area);
                 picBoxSavMap.Invalidate();
             }
-            double height = savageryMap.GetMapData(x, y);
-            toolStripStatusLabel1.Text = "(" + x.ToString() + "," + y.ToString() + ")     Value = " + height.ToString();
+            toolStripStatusLabel1.Text = "(" + x.ToString() + "," + y.ToString() + ")     Value = " + savageryMap.GetMapData(x, y).ToString();
         }
 
         private void picBoxSavMap_MouseUp(object sender, MouseEventArgs e)

@@ -82,7 +82,7 @@ namespace PerfectWorldDF
         {
             // Change the color of each argument control to reflect whether or not
             // it is pertinent to the currently selected preset map.
-            Color pinkish = Color.OrangeRed;
+            Color highlight = Color.OrangeRed;
 
             // Both Generation and Rejection tags are highlighted, unlike SetRejectionParameters,
             // which zeroes only Rejection tags. Generation values are shown as overridden but are
@@ -104,7 +104,7 @@ namespace PerfectWorldDF
                     {
                         foreach (ArgumentControl ac in tc.ArgumentControls)
                         {
-                            ac.Color = pinkish;
+                            ac.Color = highlight;
                         }
                     }
                     else
@@ -122,7 +122,7 @@ namespace PerfectWorldDF
                     {
                         foreach (ArgumentControl ac in tc.ArgumentControls)
                         {
-                            ac.Color = pinkish;
+                            ac.Color = highlight;
                         }
                     }
                     else
@@ -140,7 +140,7 @@ namespace PerfectWorldDF
                     {
                         foreach (ArgumentControl ac in tc.ArgumentControls)
                         {
-                            ac.Color = pinkish;
+                            ac.Color = highlight;
                         }
                     }
                     else
@@ -158,7 +158,7 @@ namespace PerfectWorldDF
                     {
                         foreach (ArgumentControl ac in tc.ArgumentControls)
                         {
-                            ac.Color = pinkish;
+                            ac.Color = highlight;
                         }
                     }
                     else
@@ -176,7 +176,7 @@ namespace PerfectWorldDF
                     {
                         foreach (ArgumentControl ac in tc.ArgumentControls)
                         {
-                            ac.Color = pinkish;
+                            ac.Color = highlight;
                         }
                     }
                     else
@@ -194,7 +194,7 @@ namespace PerfectWorldDF
                     {
                         foreach (ArgumentControl ac in tc.ArgumentControls)
                         {
-                            ac.Color = pinkish;
+                            ac.Color = highlight;
                         }
                     }
                     else
@@ -1087,10 +1087,9 @@ namespace PerfectWorldDF
 
 
                 // Check to make sure that the text is valid alphanumeric only
-                bool ValidString = IsValidAlphaNumeric(text);
                 // A name with characters outside letters, digits, '_' and space is rejected by
                 // clearing the text, with no message. An empty name passes this check.
-                if (!ValidString)
+                if (!IsValidAlphaNumeric(text))
                 {
                     comboBoxParamSetName.Text = "";
                     return;

@@ -34,19 +34,17 @@ namespace PerfectWorldDF
         {
             set
             {
-                int val = value;
                 // Grows with the square of the slider value. For example, 50 gives 0.00001 + 2500
                 // × 0.000032 = 0.08001, the same as the constructor's default.
-                initFrequency = noiseScaleMin + (double)val * val * trackbarNoiseScale;
+                initFrequency = noiseScaleMin + (double)value * value * trackbarNoiseScale;
             }
         }
         public int Smoothness
         {
             set
             {
-                int val = value;
                 // For example, 50 gives 0.5. The constructor's default of 0.6 corresponds to 60.
-                ampChange = val * ampScale;
+                ampChange = value * ampScale;
             }
         }
 

@@ -113,8 +113,7 @@ namespace PerfectWorldDF
             get { return (int)Math.Round(noiseWeight / ampScale); }
             set
             {
-                int inputVal = value;
-                noiseWeight = inputVal * ampScale;
+                noiseWeight = value * ampScale;
             }
         }
 
@@ -123,8 +122,7 @@ namespace PerfectWorldDF
             get { return (int)Math.Round(gradientWeight / ampScale); }
             set
             {
-                int inputVal = value;
-                gradientWeight = (double)inputVal * ampScale;
+                gradientWeight = value * ampScale;
             }
         }
 
@@ -280,10 +278,9 @@ namespace PerfectWorldDF
                             val = (diagLength - dist) / diagLength;
                             break;
                         case SavageryGradients.Surrounded:
-                            double dist2 = CalculateDistance(heartLocation.X, heartLocation.Y, x, y);
                             // Raw distance, which grows away from the heart. The whole gradient
                             // map is normalized after the loop.
-                            val = dist2;
+                            val = CalculateDistance(heartLocation.X, heartLocation.Y, x, y);
                             break;
                     }
 

@@ -142,8 +142,7 @@ namespace PerfectWorldDF
             get { return (int)Math.Round(noiseWeight / ampScale); }
             set
             {
-                int val = value;
-                noiseWeight = val * ampScale;
+                noiseWeight = value * ampScale;
             }
         }
 
@@ -152,8 +151,7 @@ namespace PerfectWorldDF
             get { return (int)Math.Round(cuspWeight / ampScale); }
             set
             {
-                int val = value;
-                cuspWeight = val * ampScale;
+                cuspWeight = value * ampScale;
             }
         }
 
