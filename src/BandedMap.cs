@@ -222,7 +222,7 @@ namespace PerfectWorldDF
             {
                 for (int x = rect.X; x < rect.X + rect.Width; x++)
                 {
-                    if (x >= 0 && x < width && y >= 0 && y < height)
+                    if (isOnMap(x, y))
                     {
                         DrawTile(x, y);
                     }

@@ -266,7 +266,7 @@ namespace PerfectWorldDF
             {
                 for (int x = rect.X; x < rect.X + rect.Width; x++)
                 {
-                    if (x >= 0 && x < width && y >= 0 && y < height)
+                    if (isOnMap(x, y))
                     {
                         // calculate the brush edit weight against this tile
                         double weight = editMan.CurrentEdit.GetWeight(x, y);
@@ -415,7 +415,7 @@ namespace PerfectWorldDF
             {
                 for (int x = rect.X; x < rect.X + rect.Width; x++)
                 {
-                    if (x >= 0 && x < width && y >= 0 && y < height)
+                    if (isOnMap(x, y))
                     {
                         DrawTile(x, y, GetMapData(x, y));
                     }
