@@ -102,6 +102,21 @@ namespace PerfectWorldDF
                 fbm.Dispose();
         }
 
+        // The weighted sum of the initialized parts at one tile, before normalising.
+        private double CombineTile(int x, int y)
+        {
+            double val = 0;
+            if (sourceInitialized)
+            {
+                val += sourceMap.GetMapData(x, y) * sourceWeight;
+            }
+            if (noiseMap.IsInitialized)
+            {
+                val += noiseMap.GetMapData(x, y) * noiseWeight;
+            }
+            return val;
+        }
+
         /// <summary>
         /// Full rebuild of every tile from the parts that are initialized, normalised with saved
         /// factors, kept strokes replayed, then the thresholds found from their percents; or, where
@@ -113,15 +128,7 @@ namespace PerfectWorldDF
             {
                 for (int x = 0; x < width; x++)
                 {
-                    mapData[x, y] = 0;
-                    if (sourceInitialized)
-                    {
-                        mapData[x, y] += sourceMap.GetMapData(x, y) * sourceWeight;
-                    }
-                    if (noiseMap.IsInitialized)
-                    {
-                        mapData[x, y] += noiseMap.GetMapData(x, y) * noiseWeight;
-                    }
+                    mapData[x, y] = CombineTile(x, y);
                 }
             }
 
@@ -147,24 +154,14 @@ namespace PerfectWorldDF
             {
                 for (int x = rect.X; x < rect.X + rect.Width; x++)
                 {
-                    if (x >= 0 && x < width && y >= 0 && y < height)
+                    if (isOnMap(x, y))
                     {
                         double weight = editMan.CurrentEdit.GetWeight(x, y);
                         if (weight > 0)
                         {
-                            double val = 0;
-                            if (sourceInitialized)
-                            {
-                                val += sourceMap.GetMapData(x, y) * sourceWeight;
-                            }
-                            if (noiseMap.IsInitialized)
-                            {
-                                val += noiseMap.GetMapData(x, y) * noiseWeight;
-                            }
-
                             // scale the values to get back into range, then adjust for our
                             // previous edits and blend in the current one
-                            val = (val - normalizationMin) * GetNormalizationFactor(x, y);
+                            double val = (CombineTile(x, y) - normalizationMin) * GetNormalizationFactor(x, y);
                             val = editMan.GetAllEditsForTile(x, y, val);
                             val = (val * (1 - weight)) + (editMan.CurrentEdit.Altitude * weight);
                             SetMapData(x, y, val);
